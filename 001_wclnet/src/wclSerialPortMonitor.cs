@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using WCLX;
+
+namespace wclnet
+{
+	/// <summary>
+	/// Sink for the serial monitor's COM events; the constructor subscribes it in the same way the
+	/// other components do.
+	/// </summary>
+	public class wclSerialPortMonitor : Component, WCLX.IwclSerialPortMonitorxEvents
+	{
+		WCLX.wclSerialPortMonitorxClass FMonitor = null;
+		IConnectionPoint FConnectionPoint;
+		int FCookie = -1;
+
+		~wclSerialPortMonitor()
+		{
+			FConnectionPoint = null;
+			FCookie = -1;
+			FMonitor = null;
+		}
+
+		public wclSerialPortMonitor()
+		{
+			FMonitor = new wclSerialPortMonitorxClass();
+			IConnectionPointContainer cp = (IConnectionPointContainer)FMonitor;
+			Guid tmp = typeof(IwclSerialPortMonitorxEvents).GUID;
+			cp.FindConnectionPoint(ref tmp, out FConnectionPoint);
+			FConnectionPoint.Advise(this, out FCookie);
+		}
+
+		public wclSerialPorts EnumSerialPorts()
+		{
+			// Each call returns a new collection wrapper around the list produced by the COM side.
+			return new wclSerialPorts(FMonitor.EnumSerialPorts());
+		}
+
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace WCLX
+{
+	/// <summary>
+	/// COM collection of devices; DispIds must match the type library or late-bound calls miss.
+	/// </summary>
+	[ComImport]
+	[Guid("9DC70C67-1C91-4B03-8067-DAAAC55380B8")]
+	[TypeLibType((TypeLibTypeFlags)4160)]
+	public interface IwclBluetoothDevicesx
+	{
+		/// <summary>
+		/// Returns an int from adding a device to the collection.
+		/// </summary>
+		[DispId(201)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		new int Add([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicex Device);
+
+		/// <summary>
+		/// Assign_ copies from another device collection; the underscore keeps it apart from other
+		/// Assign members.
+		/// </summary>
+		[DispId(202)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		new void Assign_([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicesx Devices);
+
+		/// <summary>
+		/// Empties the collection.
+		/// </summary>
+		[DispId(203)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		new void Clear();
+
+		/// <summary>
+		/// Removes the entry at Index.
+		/// </summary>
+		[DispId(204)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		new void Delete([In] int Index);
+	}
+}

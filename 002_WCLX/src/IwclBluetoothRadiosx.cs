@@ -1,0 +1,42 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace WCLX
+{
+    /// <summary>
+    /// COM collection of radios; its DispIds must match the type library.
+    /// </summary>
+    [Guid("EF519E57-13D7-43C5-B7F9-159A233379E8")]
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IwclBluetoothRadiosx
+    {
+        /// <summary>
+        /// Returns an int from adding a radio to the collection.
+        /// </summary>
+        [DispId(201)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        new int Add([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+
+        /// <summary>
+        /// Copies entries from another radio collection.
+        /// </summary>
+        [DispId(202)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiosx Radios);
+
+        /// <summary>
+        /// Removes the radio at Index; Delete here has DispId 203, unlike the device collection.
+        /// </summary>
+        [DispId(203)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        new void Delete([In] int Index);
+
+        /// <summary>
+        /// Clear uses DispId 204 here, swapped relative to the device collection.
+        /// </summary>
+        [DispId(204)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        new void Clear();
+    }
+}

@@ -1,0 +1,42 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace WCLX
+{
+    /// <summary>
+    /// COM collection of services returned by device service enumeration.
+    /// </summary>
+    [Guid("CD976034-F00E-4B19-9C47-FCE94B0723E6")]
+    [ComImport]
+    [TypeLibType((TypeLibTypeFlags)4160)]
+    public interface IwclBluetoothServicesx
+    {
+        /// <summary>
+        /// Returns an int from adding a service to the collection.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(201)]
+        new int Add([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicex Service);
+
+        /// <summary>
+        /// Copies entries from another service collection.
+        /// </summary>
+        [DispId(202)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicesx Services);
+
+        /// <summary>
+        /// Empties the collection.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(203)]
+        new void Clear();
+
+        /// <summary>
+        /// Removes the service at Index.
+        /// </summary>
+        [DispId(204)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        new void Delete([In] int Index);
+    }
+}

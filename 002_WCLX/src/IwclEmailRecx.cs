@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace WCLX
+{
+    /// <summary>
+    /// Dual interface for an email record.
+    /// </summary>
+    [ComImport]
+    [TypeLibType((TypeLibTypeFlags)4160)]
+    [Guid("BA54A7D6-65D0-4FDB-ACF1-0F0885F97CB5")]
+    public interface IwclEmailRecx
+    {
+        /// <summary>
+        /// Clears the record's fields.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(203)]
+        new void Clear();
+    }
+}

@@ -1,0 +1,88 @@
+namespace welveRo
+{
+    /// <summary>
+    /// Result codes take implicit values by position, starting at 0, so inserting, removing or
+    /// reordering members changes the number of every member after that point and breaks any stored
+    /// or interop values.
+    /// </summary>
+    public enum wclResult
+    {
+        /// <summary>
+        /// Success is the default value 0, so an unassigned wclResult reads as success; callers
+        /// should compare against this member, not test for nonzero.
+        /// </summary>
+        WCL_ERROR_SUCCESS,
+        WCL_ERROR_API_NOT_LOADED,
+        WCL_ERROR_TRANSPORT_NOT_AVAILABLE,
+        WCL_ERROR_BLUETOOTH_API_NOT_AVAILABLE,
+        WCL_ERROR_INVALID_ADDRESS,
+        WCL_ERROR_INVALID_ARGUMENT,
+        WCL_ERROR_INDEX_OUT_OF_RANGE,
+        WCL_ERROR_OPERATION_IN_PROGRESS,
+        WCL_ERROR_INVALID_BLUETOOTH_API,
+        WCL_ERROR_RADIO_ADDRESS_READ_ERROR,
+        WCL_ERROR_NOT_IMPLEMENTED,
+        WCL_ERROR_FEATURE_NOT_SUPPORTED,
+        WCL_ERROR_RADIO_CONNECTABLE_READ_ERROR,
+        WCL_ERROR_RADIO_DISCOVERABLE_READ_ERROR,
+        WCL_ERROR_GET_RADIO_HANDLE,
+        WCL_ERROR_RADIO_NAME_READ_ERROR,
+        WCL_ERROR_RADIO_CONNECTABLE_WRITE_ERROR,
+        WCL_ERROR_RADIO_DISCOVERABLE_WRITE_ERROR,
+        WCL_ERROR_RADIO_NAME_WRITE_ERROR,
+        WCL_ERROR_INVALID_CHANNEL_NUMBER,
+        WCL_ERROR_RADIO_REQUIRED,
+        WCL_ERROR_REMOTE_CLASS_OF_DEVICE_READ_ERROR,
+        WCL_ERROR_REMOTE_DEVICE_NAME_READ_ERROR,
+        WCL_ERROR_PAIRED_STATUS_READ_ERROR,
+        WCL_ERROR_ENUM_SERVICES,
+        WCL_ERROR_DEVICE_ALREADY_PAIRED,
+        WCL_ERROR_AUTHENTICATION_FAILED,
+        WCL_ERROR_UNABLE_PAIR,
+        WCL_ERROR_CANCELLED_BY_USER,
+        WCL_ERROR_ACCESS_DENIED,
+        WCL_ERROR_UNABLE_UNPAIR,
+        WCL_ERROR_CONNECTION_ACTIVE,
+        WCL_ERROR_INVALID_TIMEOUT,
+        WCL_ERROR_INVALID_BUFFER,
+        WCL_ERROR_INVALID_BAUDRATE_VALUE,
+        WCL_ERROR_INVALID_SERIAL_PORT_NUMBER,
+        WCL_ERROR_INVALID_CHANNEL,
+        WCL_ERROR_INVALID_ENCRYPTION_FLAG,
+        WCL_ERROR_INVALID_IRDA_SERVICE,
+        WCL_ERROR_INVALID_PACKET_SIZE,
+        WCL_ERROR_CONNECTION_EXISTS,
+        WCL_ERROR_NOT_CONNECTED,
+        WCL_ERROR_INVALID_TRANSPORT,
+        WCL_ERROR_UNABLE_CONNECT,
+        WCL_ERROR_READ_ERROR,
+        WCL_ERROR_WRITE_ERROR,
+        WCL_ERROR_SERVICE_NOT_FOUND,
+        WCL_ERROR_TIMEOUT,
+        WCL_ERROR_OBEX_SESSION_REJECTED,
+        WCL_ERROR_OBEX_SESSION_CANCELLED,
+        WCL_ERROR_OBEX_SESSION_ERROR,
+        WCL_ERROR_FILE_NOT_FOUND,
+        WCL_ERROR_UNABLE_OPEN_FILE,
+        WCL_ERROR_OBEX_REJECTED,
+        WCL_ERROR_NO_ACTIVE_OPERATION,
+        WCL_ERROR_UNABLE_GET_SIGNAL_LEVEL,
+        WCL_ERROR_DEMO,
+        WCL_ERROR_UNABLE_REGISTER_NOTIFICATION,
+        WCL_ERROR_INVALID_IRMC_OBJECT,
+        WCL_ERROR_LICENSE,
+        WCL_ERROR_AUTHENTICATOR_ACTIVE,
+        WCL_ERROR_AUTHENTICATOR_ALREADY_STARTED,
+        WCL_ERROR_UNABLE_INSTALL_AUTHENTICATION,
+        WCL_ERROR_PROXIMITY_SENDER_ACTIVE,
+        /// <summary>
+        /// Kept last as the catch-all code; new members placed after it would still shift nothing
+        /// above, but those placed before it renumber it.
+        /// </summary>
+        WCL_ERROR_UNKNOWN
+
+    }
+
+
+
+}
