@@ -3,20 +3,6 @@ namespace WCLX {
     using System.Runtime.InteropServices;
     
     
-    public delegate void IwclFTPClientxEvents_ProgressEventHandler(object sender, WCLX.wclProgressStage ProgressStage, int PercentDone);
-    
-    public delegate void IwclFTPClientxEvents_StartedEventHandler(object sender, System.Array Command, System.Array Response);
-    
-    public delegate void IwclFTPClientxEvents_ConnectEventHandler(object sender);
-    
-    public delegate void IwclFTPClientxEvents_DisconnectEventHandler(object sender, int Abort);
-    
-    public delegate void IwclFTPClientxEvents_DirCompleteEventHandler(object sender, int Error);
-    
-    public delegate void IwclFTPClientxEvents_GetCompleteEventHandler(object sender, int Error);
-    
-    public delegate void IwclFTPClientxEvents_CompleteEventHandler(object sender, int Error);
-    
     [ComVisible(false)]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("0E85CE13-53BC-43D9-826F-8191A669A7E6")]
@@ -442,108 +428,10 @@ namespace WCLX {
         }
         
         public void Dispose() {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
-    
-    /// <summary>
-    /// Receives callbacks from the component and forwards each one to the matching delegate if it
-    /// is set. With no class interface, COM callers see only the event interface it implements.
-    /// </summary>
-    [System.Runtime.InteropServices.ClassInterface(ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public sealed class IwclFTPClientxEvents_SinkHelper : IwclFTPClientxEvents {
-        
-        /// <summary>
-        /// A sink created by the provider has exactly one of these delegates set. All other
-        /// callbacks on it do nothing.
-        /// </summary>
-        public WCLX.IwclFTPClientxEvents_ProgressEventHandler m_ProgressDelegate;
-        
-        public WCLX.IwclFTPClientxEvents_StartedEventHandler m_StartedDelegate;
-        
-        public WCLX.IwclFTPClientxEvents_ConnectEventHandler m_ConnectDelegate;
-        
-        public WCLX.IwclFTPClientxEvents_DisconnectEventHandler m_DisconnectDelegate;
-        
-        public WCLX.IwclFTPClientxEvents_DirCompleteEventHandler m_DirCompleteDelegate;
-        
-        public WCLX.IwclFTPClientxEvents_GetCompleteEventHandler m_GetCompleteDelegate;
-        
-        public WCLX.IwclFTPClientxEvents_CompleteEventHandler m_CompleteDelegate;
-        
-        /// <summary>
-        /// Set from Advise right after construction. The provider passes it to Unadvise when the
-        /// handler is removed.
-        /// </summary>
-        public int m_dwCookie;
-        
-        /// <summary>
-        /// The sender handed to the handler is this sink object, not the component that raised the
-        /// event.
-        /// </summary>
-        public void GetComplete(int Error) {
-            if ((m_GetCompleteDelegate != null)) {
-                m_GetCompleteDelegate(this, Error);
-            }
-        }
-        
-        public void Complete(int Error) {
-            if ((m_CompleteDelegate != null)) {
-                m_CompleteDelegate(this, Error);
-            }
-        }
-        
-        public void Progress(WCLX.wclProgressStage ProgressStage, int PercentDone) {
-            if ((m_ProgressDelegate != null)) {
-                m_ProgressDelegate(this, ProgressStage, PercentDone);
-            }
-        }
-        
-        public void Started(System.Array Command, System.Array Response) {
-            if ((m_StartedDelegate != null)) {
-                m_StartedDelegate(this, Command, Response);
-            }
-        }
-        
-        public void Connect() {
-            if ((m_ConnectDelegate != null)) {
-                m_ConnectDelegate(this);
-            }
-        }
-        
-        public void Disconnect(int Abort) {
-            if ((m_DisconnectDelegate != null)) {
-                m_DisconnectDelegate(this, Abort);
-            }
-        }
-        
-        public void DirComplete(int Error) {
-            if ((m_DirCompleteDelegate != null)) {
-                m_DirCompleteDelegate(this, Error);
-            }
-        }
-        
-        /// <summary>
-        /// Internal, so only this assembly creates sinks. It starts with no delegate and a zero
-        /// cookie until the provider fills them in.
-        /// </summary>
-        internal IwclFTPClientxEvents_SinkHelper() {
-            m_dwCookie = 0;
-            m_ProgressDelegate = null;
-            m_StartedDelegate = null;
-            m_ConnectDelegate = null;
-            m_DisconnectDelegate = null;
-            m_DirCompleteDelegate = null;
-            m_GetCompleteDelegate = null;
-            m_CompleteDelegate = null;
-        }
-    }
-
-    public delegate void IwclBluetoothDiscoveryxEvents_DiscoveryStartedEventHandler(WCLX.wclBluetoothRadiox Radio);
-    
-    public delegate void IwclBluetoothDiscoveryxEvents_DiscoveryCompleteEventHandler(WCLX.wclBluetoothRadiox Radio, WCLX.wclBluetoothDevicesx Devices);
     
     [ComVisible(false)]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
@@ -700,7 +588,7 @@ namespace WCLX {
         }
         
         public void Dispose() {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -783,7 +671,7 @@ namespace WCLX {
         }
         
         public void Dispose() {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -799,22 +687,6 @@ namespace WCLX {
         }
     }
 
-    /// <summary>
-    /// These delegates take no sender parameter. A handler cannot tell from the call which
-    /// component instance raised it.
-    /// </summary>
-    public delegate void IwclIrMCSyncClientxEvents_GetCompleteEventHandler(int ObjectId, System.Array Headers);
-    
-    public delegate void IwclIrMCSyncClientxEvents_CompleteEventHandler(int Error, WCLX.wclOBEXOperationx Operation);
-    
-    public delegate void IwclIrMCSyncClientxEvents_ProgressEventHandler(int ObjectId, int PacketSize);
-    
-    public delegate void IwclIrMCSyncClientxEvents_StartedEventHandler(WCLX.wclOBEXOperationx Operation);
-    
-    public delegate void IwclIrMCSyncClientxEvents_ConnectEventHandler(int Error);
-    
-    public delegate void IwclIrMCSyncClientxEvents_DisconnectEventHandler();
-    
     [ComVisible(false)]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("B0AAA9BF-8E7E-004F-829C-BB9486B357E3")]

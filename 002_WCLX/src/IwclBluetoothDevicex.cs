@@ -65,5 +65,18 @@ namespace WCLX
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		new bool get_Paired([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+
+		/// <summary>
+		/// The device address as text, for example "00:11:22:33:44:55".
+		/// </summary>
+		[DispId(205)]
+		string Address { get; set; }
+
+		/// <summary>
+		/// Class of device as seen through Radio; wclnet casts it to uint.
+		/// </summary>
+		[DispId(206)]
+		[SpecialName]
+		int get_ClassOfDevice([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 	}
 }

@@ -38,5 +38,19 @@ namespace WCLX
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         new void Clear();
+
+        /// <summary>
+        /// The number of items held.
+        /// </summary>
+        [DispId(205)]
+        int Count { get; }
+
+        /// <summary>
+        /// The item at Index; the wrapper reads it as its indexer.
+        /// </summary>
+        [DispId(206)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        wclBluetoothRadiox get_Items([In] int Index);
     }
 }

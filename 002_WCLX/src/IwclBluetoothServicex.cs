@@ -17,5 +17,29 @@ namespace WCLX
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
         new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicex Service);
+
+        /// <summary>
+        /// The RFCOMM channel of the service.
+        /// </summary>
+        [DispId(202)]
+        byte Channel { get; set; }
+
+        /// <summary>
+        /// The service description.
+        /// </summary>
+        [DispId(203)]
+        string Comment { get; set; }
+
+        /// <summary>
+        /// The service name.
+        /// </summary>
+        [DispId(204)]
+        string Name { get; set; }
+
+        /// <summary>
+        /// The service class UUID.
+        /// </summary>
+        [DispId(205)]
+        System.Guid UUID { get; set; }
     }
 }

@@ -18,5 +18,23 @@ namespace WCLX
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         new void Clear();
+
+        /// <summary>
+        /// The company record.
+        /// </summary>
+        [DispId(201)]
+        wclCompanyRecx Company { get; }
+
+        /// <summary>
+        /// The role of the person.
+        /// </summary>
+        [DispId(202)]
+        string Role { get; set; }
+
+        /// <summary>
+        /// The job title.
+        /// </summary>
+        [DispId(203)]
+        string Title { get; set; }
     }
 }

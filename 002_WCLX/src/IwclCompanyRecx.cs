@@ -18,5 +18,17 @@ namespace WCLX
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         new void Clear();
+
+        /// <summary>
+        /// The organisational unit.
+        /// </summary>
+        [DispId(201)]
+        string AUnit { get; set; }
+
+        /// <summary>
+        /// The company name.
+        /// </summary>
+        [DispId(202)]
+        string Name { get; set; }
     }
 }

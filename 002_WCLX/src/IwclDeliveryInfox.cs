@@ -18,5 +18,17 @@ namespace WCLX
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(203)]
         new void Clear();
+
+        /// <summary>
+        /// The first delivery address.
+        /// </summary>
+        [DispId(201)]
+        wclAddressRecx Address1 { get; }
+
+        /// <summary>
+        /// The second delivery address.
+        /// </summary>
+        [DispId(202)]
+        wclAddressRecx Address2 { get; }
     }
 }

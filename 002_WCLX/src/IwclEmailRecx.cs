@@ -18,5 +18,17 @@ namespace WCLX
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(203)]
         new void Clear();
+
+        /// <summary>
+        /// The e-mail address.
+        /// </summary>
+        [DispId(201)]
+        string Address { get; set; }
+
+        /// <summary>
+        /// The kind of e-mail address.
+        /// </summary>
+        [DispId(202)]
+        wclEMailTypex EmailType { get; set; }
     }
 }

@@ -18,5 +18,23 @@ namespace WCLX
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         new void Clear();
+
+        /// <summary>
+        /// The note of the card.
+        /// </summary>
+        [DispId(201)]
+        string Comment { get; set; }
+
+        /// <summary>
+        /// The first web address.
+        /// </summary>
+        [DispId(202)]
+        string URL1 { get; set; }
+
+        /// <summary>
+        /// The second web address.
+        /// </summary>
+        [DispId(203)]
+        string URL2 { get; set; }
     }
 }

@@ -214,12 +214,12 @@ namespace WCLX
         }
 
         /// <summary>
-        /// Runs Finalize directly, then suppresses finalization so the garbage collector does not
+        /// Runs Finalize through reflection, then suppresses finalization so the garbage collector does not
         /// run the same cleanup a second time.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -502,7 +502,7 @@ namespace WCLX
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -723,7 +723,7 @@ namespace WCLX
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -99,6 +99,20 @@ namespace WCLX {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(204)]
         void Delete([System.Runtime.InteropServices.In()] int Index);
+
+        /// <summary>
+        /// The number of items held.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(205)]
+        int Count { get; }
+
+        /// <summary>
+        /// The item at Index; the wrapper reads it as its indexer.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(206)]
+        [System.Runtime.CompilerServices.SpecialName]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        WCLX.wclFileSystemObjectx get_Items([System.Runtime.InteropServices.In] int Index);
     }
 
     /// <summary>
@@ -117,6 +131,30 @@ namespace WCLX {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(201)]
         void Assign_([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] WCLX.wclFileSystemObjectx AObject);
+
+        /// <summary>
+        /// The object name.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(202)]
+        string Name { get; set; }
+
+        /// <summary>
+        /// File or folder.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(203)]
+        WCLX.wclFileSystemObjectTypex ObjectType { get; set; }
+
+        /// <summary>
+        /// The permissions of the object.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(204)]
+        WCLX.wclFileSystemObjectPermissionsx Permissions { get; }
+
+        /// <summary>
+        /// The size in bytes.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(205)]
+        int Size { get; set; }
     }
     
     /// <summary>
@@ -134,6 +172,18 @@ namespace WCLX {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(203)]
         void Clear();
+
+        /// <summary>
+        /// The formatted name; the spelling is the type library's.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(201)]
+        string FomattedName { get; set; }
+
+        /// <summary>
+        /// The name record.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(202)]
+        WCLX.wclNameRecx Name { get; }
     }
 
     /// <summary>
@@ -175,6 +225,20 @@ namespace WCLX {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(204)]
         void Delete([System.Runtime.InteropServices.In()] int Index);
+
+        /// <summary>
+        /// The number of items held.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(205)]
+        int Count { get; }
+
+        /// <summary>
+        /// The item at Index; the wrapper reads it as its indexer.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(206)]
+        [System.Runtime.CompilerServices.SpecialName]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        WCLX.wclIrDADevicex get_Items([System.Runtime.InteropServices.In] int Index);
     }
 
     /// <summary>
@@ -192,6 +256,30 @@ namespace WCLX {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(205)]
         void Assign_([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] WCLX.wclIrDADevicex Device);
+
+        /// <summary>
+        /// The device address as text.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(201)]
+        string Address { get; set; }
+
+        /// <summary>
+        /// The character set of the name.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(202)]
+        byte CharSet { get; set; }
+
+        /// <summary>
+        /// The service hint bits.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(203)]
+        short Hints { get; set; }
+
+        /// <summary>
+        /// The device name.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(204)]
+        string Name { get; set; }
     }
     
     /// <summary>
@@ -412,6 +500,36 @@ namespace WCLX {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(206)]
         void Clear();
+
+        /// <summary>
+        /// Additional names.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(201)]
+        string AdditionalNames { get; set; }
+
+        /// <summary>
+        /// The family name.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(202)]
+        string FamilyName { get; set; }
+
+        /// <summary>
+        /// The given name.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(203)]
+        string GivenName { get; set; }
+
+        /// <summary>
+        /// The name prefix; the spelling is the type library's.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(204)]
+        string Preffix { get; set; }
+
+        /// <summary>
+        /// The name suffix.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(205)]
+        string Suffix { get; set; }
     }
 
     /// <summary>
@@ -584,6 +702,18 @@ namespace WCLX {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(203)]
         void Clear();
+
+        /// <summary>
+        /// The phone types of the number.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(201)]
+        WCLX.wclPhoneAttributesx Attributes { get; }
+
+        /// <summary>
+        /// The phone number.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(202)]
+        string Number { get; set; }
     }
     
     [System.Runtime.InteropServices.ComImport()]
