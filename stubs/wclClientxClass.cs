@@ -1,3 +1,4 @@
+// Stand-in for the native WCLX server (see StandIn.cs): a raw data connection over Bluetooth, IrDA or serial.
 namespace WCLX
 {
     using System;
@@ -11,18 +12,39 @@ namespace WCLX
     /// IwclClientxEvents as declared in the WCLX namespace for event sinks to connect.
     /// </summary>
     [TypeLibType(2), ComSourceInterfaces("WCLX.IwclClientxEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("713604D2-8F98-48AE-B134-D4AD277CE14C")]
-    [ComImport]
-    public class wclClientxClass : IwclClientx, wclClientx, IwclClientxEvents_Event
+    public class wclClientxClass : StandInClient, IwclClientx, wclClientx, IwclClientxEvents_Event
     {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xc9)]
-        public virtual extern void Close();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xca)]
-        public virtual extern void Open();
+        [DispId(0xc9)]
+        public virtual void Close()
+        {
+            throw new NotSupportedException();
+        }
+        [DispId(0xca)]
+        public virtual void Open()
+        {
+            throw new NotSupportedException();
+        }
         /// <summary>
         /// Data is passed by reference as a SAFEARRAY; the array must be one the marshaler can
         /// convert, and the callee may replace the reference the caller holds.
         /// </summary>
-        [DispId(0xcb), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Write([In] ref Array Data);
+        [DispId(0xcb)]
+        public virtual void Write([In] ref Array Data)
+        {
+            throw new NotSupportedException();
+        }
+
+        private IwclClientxEvents_EventProvider FProvider;
+        private IwclClientxEvents_EventProvider Provider
+        {
+            get { return FProvider ?? (FProvider = new IwclClientxEvents_EventProvider(this)); }
+        }
+
+        public void add_Connect(IwclClientxEvents_ConnectEventHandler a) { Provider.add_Connect(a); }
+        public void remove_Connect(IwclClientxEvents_ConnectEventHandler a) { Provider.remove_Connect(a); }
+        public void add_Disconnect(IwclClientxEvents_DisconnectEventHandler a) { Provider.add_Disconnect(a); }
+        public void remove_Disconnect(IwclClientxEvents_DisconnectEventHandler a) { Provider.remove_Disconnect(a); }
+        public void add_Data(IwclClientxEvents_DataEventHandler a) { Provider.add_Data(a); }
+        public void remove_Data(IwclClientxEvents_DataEventHandler a) { Provider.remove_Data(a); }
     }
 }

@@ -1,14 +1,20 @@
+// Stand-in for the native WCLX server (see StandIn.cs): the company record of a vCard.
 namespace WCLX
 {
     using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
-    [ClassInterface(ClassInterfaceType.None), Guid("7EC609E7-1B66-441A-8CF1-A4AB03EE6BA1"), TypeLibType(2), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("7EC609E7-1B66-441A-8CF1-A4AB03EE6BA1"), TypeLibType(2)]
     public class wclCompanyRecxClass : IwclCompanyRecx, wclCompanyRecx
     {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xcb)]
-        public virtual extern void Clear();
+        public string AUnit { get; set; } = "";
+        public string Name { get; set; } = "";
+
+        [DispId(0xcb)]
+        public virtual void Clear()
+        {
+            AUnit = "";
+            Name = "";
+        }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for the native WCLX server (see StandIn.cs): reads the IMEI, manufacturer and model of a remote device.
 namespace WCLX
 {
     using System;
@@ -5,16 +6,47 @@ namespace WCLX
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [Guid("E1120FA4-6903-44FB-84D7-8BF1C4A9377C"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("WCLX.IwclDevInfoClientxEvents\0\0")]
-    public class wclDevInfoClientxClass : IwclDevInfoClientx, wclDevInfoClientx, IwclDevInfoClientxEvents_Event
+    [Guid("E1120FA4-6903-44FB-84D7-8BF1C4A9377C"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("WCLX.IwclDevInfoClientxEvents\0\0")]
+    public class wclDevInfoClientxClass : StandInOBEXClient, IwclDevInfoClientx, wclDevInfoClientx, IwclDevInfoClientxEvents_Event
     {
-        [DispId(0xc9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Open();
-        [DispId(0xca), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Get();
-        [DispId(0xcb), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Terminate();
-        [DispId(0xd3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Close();
+        [DispId(0xc9)]
+        public virtual void Open()
+        {
+            throw new NotSupportedException();
+        }
+        [DispId(0xca)]
+        public virtual void Get()
+        {
+            throw new NotSupportedException();
+        }
+        [DispId(0xcb)]
+        public virtual void Terminate()
+        {
+            throw new NotSupportedException();
+        }
+        [DispId(0xd3)]
+        public virtual void Close()
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool Autodetect { get; set; }
+
+        private IwclDevInfoClientxEvents_EventProvider FProvider;
+        private IwclDevInfoClientxEvents_EventProvider Provider
+        {
+            get { return FProvider ?? (FProvider = new IwclDevInfoClientxEvents_EventProvider(this)); }
+        }
+
+        public void add_Progress(IwclDevInfoClientxEvents_ProgressEventHandler a) { Provider.add_Progress(a); }
+        public void remove_Progress(IwclDevInfoClientxEvents_ProgressEventHandler a) { Provider.remove_Progress(a); }
+        public void add_Started(IwclDevInfoClientxEvents_StartedEventHandler a) { Provider.add_Started(a); }
+        public void remove_Started(IwclDevInfoClientxEvents_StartedEventHandler a) { Provider.remove_Started(a); }
+        public void add_Connect(IwclDevInfoClientxEvents_ConnectEventHandler a) { Provider.add_Connect(a); }
+        public void remove_Connect(IwclDevInfoClientxEvents_ConnectEventHandler a) { Provider.remove_Connect(a); }
+        public void add_Disconnect(IwclDevInfoClientxEvents_DisconnectEventHandler a) { Provider.add_Disconnect(a); }
+        public void remove_Disconnect(IwclDevInfoClientxEvents_DisconnectEventHandler a) { Provider.remove_Disconnect(a); }
+        public void add_GetComplete(IwclDevInfoClientxEvents_GetCompleteEventHandler a) { Provider.add_GetComplete(a); }
+        public void remove_GetComplete(IwclDevInfoClientxEvents_GetCompleteEventHandler a) { Provider.remove_GetComplete(a); }
     }
 }

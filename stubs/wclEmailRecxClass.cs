@@ -1,14 +1,20 @@
+// Stand-in for the native WCLX server (see StandIn.cs): an e-mail record of a vCard.
 namespace WCLX
 {
     using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
-    [Guid("BE70311B-19EC-4099-8F51-4BF89DF89DD7"), ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComImport]
+    [Guid("BE70311B-19EC-4099-8F51-4BF89DF89DD7"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
     public class wclEmailRecxClass : IwclEmailRecx, wclEmailRecx
     {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xcb)]
-        public virtual extern void Clear();
+        public string Address { get; set; } = "";
+        public wclEMailTypex EmailType { get; set; }
+
+        [DispId(0xcb)]
+        public virtual void Clear()
+        {
+            Address = "";
+            EmailType = wclEMailTypex.etDefault;
+        }
     }
 }

@@ -1,14 +1,22 @@
+// Stand-in for the native WCLX server (see StandIn.cs): the explanatory section of a vCard.
 namespace WCLX
 {
     using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
-    [Guid("F63E24C2-E606-4154-9837-7267D1D0E611"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), ComImport]
+    [Guid("F63E24C2-E606-4154-9837-7267D1D0E611"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
     public class wclExplanatoryInfoxClass : IwclExplanatoryInfox, wclExplanatoryInfox
     {
-        [DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Clear();
+        public string Comment { get; set; } = "";
+        public string URL1 { get; set; } = "";
+        public string URL2 { get; set; } = "";
+
+        [DispId(0xcc)]
+        public virtual void Clear()
+        {
+            Comment = "";
+            URL1 = "";
+            URL2 = "";
+        }
     }
 }

@@ -1,14 +1,22 @@
+// Stand-in for the native WCLX server (see StandIn.cs): the identification section of a vCard.
 namespace WCLX
 {
     using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType(2), Guid("FC27A9DB-611C-4D9A-994F-9ECDEE1D6062"), ComImport]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(2), Guid("FC27A9DB-611C-4D9A-994F-9ECDEE1D6062")]
     public class wclIdentificationxClass : IwclIdentificationx, wclIdentificationx
     {
-        [DispId(0xcb), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Clear();
+        private readonly wclNameRecxClass FName = new wclNameRecxClass();
+
+        public string FomattedName { get; set; } = "";
+        public wclNameRecx Name { get { return FName; } }
+
+        [DispId(0xcb)]
+        public virtual void Clear()
+        {
+            FomattedName = "";
+            FName.Clear();
+        }
     }
 }

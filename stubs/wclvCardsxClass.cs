@@ -1,50 +1,77 @@
+// Stand-in for the native WCLX server (see StandIn.cs): the vCards of one file.
 using System;
-using System.Net.Sockets;
-using System.Runtime.CompilerServices;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace WCLX
 {
-	[ComImport]
 	[Guid("40F9E96F-E7B6-4942-A534-63E80D4366A9")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class wclvCardsxClass : IwclvCardsx, wclvCardsx
 	{
+		internal readonly List<wclvCardx> FCards = new List<wclvCardx>();
+
 		/// <summary>
 		/// Each DispId here must match the native interface, because dispatch calls bind by id
 		/// rather than by name.
 		/// </summary>
 		[DispId(201)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		virtual public extern void Add([In][MarshalAs(UnmanagedType.Interface)] wclvCardx Card);
+		virtual public void Add([In][MarshalAs(UnmanagedType.Interface)] wclvCardx Card)
+		{
+			wclvCardxClass Copy = new wclvCardxClass();
+			Copy.Assign_(Card);
+			FCards.Add(Copy);
+		}
 
 		[DispId(202)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		virtual public extern void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclvCardsx Cards);
+		virtual public void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclvCardsx Cards)
+		{
+			Clear();
+			for (int i = 0; i < Cards.Count; i++)
+				Add(Cards.get_Card(i));
+		}
 
 		[DispId(203)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		virtual public extern void Clear();
+		virtual public void Clear()
+		{
+			FCards.Clear();
+		}
 
 		/// <summary>
 		/// Index is passed to the native component unchecked; its range and failure behaviour are
 		/// set there.
 		/// </summary>
 		[DispId(204)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		virtual public extern void Delete([In] int Index);
+		virtual public void Delete([In] int Index)
+		{
+			FCards.RemoveAt(Index);
+		}
 
 		/// <summary>
 		/// The file name is marshalled as a BSTR; the native component reads the file and reports
 		/// any error.
 		/// </summary>
 		[DispId(205)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		virtual public extern void LoadFromFile([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+		virtual public void LoadFromFile([In][MarshalAs(UnmanagedType.BStr)] string FileName)
+		{
+			throw new NotSupportedException();
+		}
 
 		[DispId(206)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		virtual public extern void SaveToFile([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+		virtual public void SaveToFile([In][MarshalAs(UnmanagedType.BStr)] string FileName)
+		{
+			throw new NotSupportedException();
+		}
+
+		public int Count
+		{
+			get { return FCards.Count; }
+		}
+
+		public wclvCardx get_Card(int Index)
+		{
+			return FCards[Index];
+		}
 	}
 }

@@ -22,6 +22,14 @@ namespace wclnet
 	public delegate void OnIrDADiscoveryComplete( object sender, IrDADiscoveryCompleteEventArgs e );
 	public delegate void OnIrDADiscoveryStarted( object sender, EventArgs e );
 	public delegate void OnProgress( object sender, wclOBEXProgressEventArgs e );
+	public delegate void OnSpamAcceptDevice( object sender, wclSpamAcceptDeviceEventArgs e );
+	public delegate void OnSpamConnected( object sender, wclSpamConnectedEventArgs e );
+	public delegate void OnSpamConnecting( object sender, wclSpamConnectingEventArgs e );
+	public delegate void OnSpamDiscoveryComplete( object sender, wclSpamDiscoveryCompleteEventArgs e );
+	public delegate void OnSpamFileSendComplete( object sender, wclSpamFileSendCompleteEventArgs e );
+	public delegate void OnSpamFileSendStart( object sender, wclSpamFileSendStartEventArgs e );
+	public delegate void OnSpamGetFile( object sender, wclSpamGetFileEventArgs e );
+	public delegate void OnSpamProgress( object sender, wclSpamProgressEventArgs e );
 	public delegate void OnStarted( object sender, wclOBEXStartedEventArg e );
 	public delegate void PINRequestEvent( object sender, PINRequestEventArg e );
 	public delegate void USBMonitorEvent( object sender, USBMonitorEventArgs e );

@@ -94,7 +94,7 @@ namespace wclnet
 
 		public wclLicense License
 		{
-			get { return FAPI.License; }
+			get { return (wclLicense)FAPI.License; }
 		}
 
 		public wclTransports Transports

@@ -24,12 +24,12 @@ namespace wclnet
 
 		public wclACLineStatus ACLineStatus
 		{
-			get { return FDevInfo.ACLineStatus; }
+			get { return (wclACLineStatus)FDevInfo.ACLineStatus; }
 		}
 		
 		public wclBatteryFlag BatteryFlag
 		{
-			get { return FDevInfo.BatteryFlag; }
+			get { return (wclBatteryFlag)FDevInfo.BatteryFlag; }
 		}
 
 		public byte BatteryPercent
@@ -39,7 +39,7 @@ namespace wclnet
 
 		public wclBatteryFlag BackupBatteryFlag
 		{
-			get { return FDevInfo.BackupBatteryFlag; }
+			get { return (wclBatteryFlag)FDevInfo.BackupBatteryFlag; }
 		}
 
 		public byte BackupBatteryPercent
@@ -74,7 +74,7 @@ namespace wclnet
 
 		public wclProcessorArchitecture ProcessorArchitecture
 		{
-			get { return FDevInfo.ProcessorArchitecture; }
+			get { return (wclProcessorArchitecture)FDevInfo.ProcessorArchitecture; }
 		}
 
 		#endregion

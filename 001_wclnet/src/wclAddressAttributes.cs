@@ -36,12 +36,12 @@ namespace wclnet
 		/// </summary>
 		public void Add(wclAddressType AddressType)
 		{
-			FAttr.Add(AddressType);
+			FAttr.Add((wclAddressTypex)AddressType);
 		}
 
 		public bool Contains(wclAddressType AddressType)
 		{
-			return FAttr.Contains(AddressType);
+			return FAttr.Contains((wclAddressTypex)AddressType);
 		}
 
 		public void Clear()
@@ -51,7 +51,7 @@ namespace wclnet
 
 		public void Remove(wclAddressType AddressType)
 		{
-			FAttr.Remove(AddressType);
+			FAttr.Remove((wclAddressTypex)AddressType);
 		}
 
 		#endregion

@@ -26,7 +26,7 @@ namespace wclnet
         }
         public Boolean Contains( wclBluetoothAPI API)
         {
-            return FAPIs.Contains(API);
+            return FAPIs.Contains((wclBluetoothAPIx)API);
         }
     }
     /// <summary>
@@ -49,7 +49,7 @@ namespace wclnet
         }
         public Boolean Contains(wclTransport Transport)
         {
-            return FTransports.Contains(Transport);
+            return FTransports.Contains((wclTransportx)Transport);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace wclnet
 		{
 			// The COM value is cast straight to wclBluetoothAPI with no range check.
 			get { return (wclBluetoothAPI)FRadio.API; }
-			set { FRadio.API = value; }
+			set { FRadio.API = (wclBluetoothAPIx)value; }
 		}
 
 		public bool Connectable

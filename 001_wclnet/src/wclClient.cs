@@ -122,10 +122,10 @@ namespace wclnet
 		public wclClientTransport ClientTransport
         {
 			get {
-				return FClient.ClientTransport;
+				return (wclClientTransport)FClient.ClientTransport;
 			}
 			set {
-				FClient.ClientTransport = value;
+				FClient.ClientTransport = (wclClientTransportx)value;
 			}
 		}
         public wclIrDAClientParams IrDAParams {

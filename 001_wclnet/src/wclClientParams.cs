@@ -27,8 +27,8 @@ namespace wclnet
 
         public wclBaudRate BaudRate
         {
-            get { return FParams.BaudRate; }
-            set { FParams.BaudRate = (value); }
+            get { return (wclBaudRate)FParams.BaudRate; }
+            set { FParams.BaudRate = (WCLX.wclBaudRatex)(value); }
         }
 
         /// <summary>
@@ -42,14 +42,14 @@ namespace wclnet
 
         public wclByteSize ByteSize
         {
-            get { return FParams.ByteSize; }
-            set { FParams.ByteSize = (value); }
+            get { return (wclByteSize)FParams.ByteSize; }
+            set { FParams.ByteSize = (WCLX.wclByteSizex)(value); }
         }
 
         public wclParity Parity
         {
-            get { return FParams.Parity; }
-            set { FParams.Parity = (value); }
+            get { return (wclParity)FParams.Parity; }
+            set { FParams.Parity = (WCLX.wclParityx)(value); }
         }
 
         public uint Port
@@ -60,8 +60,8 @@ namespace wclnet
 
         public wclStopBits StopBits
         {
-            get { return FParams.StopBits; }
-            set { FParams.StopBits = (value); }
+            get { return (wclStopBits)FParams.StopBits; }
+            set { FParams.StopBits = (WCLX.wclStopBitsx)(value); }
         }
     }
 

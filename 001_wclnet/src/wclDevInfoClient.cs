@@ -83,7 +83,7 @@ namespace wclnet
             if (Started != null)
             {
                 wclOBEXStartedEventArg e = new wclOBEXStartedEventArg();
-                e.Operation = Operation;
+                e.Operation = (wclOBEXOperation)Operation;
                 Started(this, e);
             }
         }
@@ -155,11 +155,11 @@ namespace wclnet
         {
             get
             {
-                return FClient.ClientTransport;
+                return (wclClientTransport)FClient.ClientTransport;
             }
             set
             {
-                FClient.ClientTransport = value;
+                FClient.ClientTransport = (wclClientTransportx)value;
             }
         }
         public wclIrDAClientParams IrDAParams

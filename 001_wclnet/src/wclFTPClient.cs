@@ -22,7 +22,7 @@ namespace wclnet
             if (Complete != null)
             {
                 wclOBEXCompleteEventArgs e = new wclOBEXCompleteEventArgs();
-                e.Operation = Operation;
+                e.Operation = (wclOBEXOperation)Operation;
                 e.Result = ((uint)(Result));
                 Complete(this, e);
             }
@@ -99,7 +99,7 @@ namespace wclnet
             if (Started != null)
             {
                 wclOBEXStartedEventArg e = new wclOBEXStartedEventArg();
-                e.Operation = Operation;
+                e.Operation = (wclOBEXOperation)Operation;
                 Started(this, e);
             }
         }
@@ -196,11 +196,11 @@ namespace wclnet
         {
             get
             {
-                return FClient.ClientTransport;
+                return (wclClientTransport)FClient.ClientTransport;
             }
             set
             {
-                FClient.ClientTransport = value;
+                FClient.ClientTransport = (wclClientTransportx)value;
             }
         }
         public wclIrDAClientParams IrDAParams
@@ -221,7 +221,7 @@ namespace wclnet
         {
             get
             {
-                return new wclOBEXParams(FClient.Param);
+                return new wclOBEXParams(FClient.Params);
             }
         }
         public Boolean Active

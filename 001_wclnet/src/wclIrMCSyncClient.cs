@@ -25,7 +25,7 @@ namespace wclnet
             if (Complete != null)
             {
                 wclOBEXCompleteEventArgs e = new wclOBEXCompleteEventArgs();
-                e.Operation = Operation;
+                e.Operation = (wclOBEXOperation)Operation;
                 e.Result = ((uint)(Result));
                 Complete(this, e);
             }
@@ -85,7 +85,7 @@ namespace wclnet
             if (Started != null)
             {
                 wclOBEXStartedEventArg e = new wclOBEXStartedEventArg();
-                e.Operation = Operation;
+                e.Operation = (wclOBEXOperation)Operation;
                 Started(this, e);
             }
         }
@@ -125,7 +125,7 @@ namespace wclnet
         }
         public void Get(wclIrMCSyncObject AObject)
         {
-            FClient.Get(AObject);
+            FClient.Get((wclIrMCSyncObjectx)AObject);
         }
         /// <summary>
         /// Put reads the whole stream into one array first. The stream must report Length, and the
@@ -138,7 +138,7 @@ namespace wclnet
             Array ffTemp = new byte[Stream.Length];
             Stream.Read((byte[])(ffTemp), 0, ((int)(Stream.Length)));
             // The array goes by reference because the interop signature declares it that way.
-            FClient.Put(AObject, ref ffTemp);
+            FClient.Put((wclIrMCSyncObjectx)AObject, ref ffTemp);
         }
         public Boolean Connected
         {
@@ -165,11 +165,11 @@ namespace wclnet
         {
             get
             {
-                return FClient.ClientTransport;
+                return (wclClientTransport)FClient.ClientTransport;
             }
             set
             {
-                FClient.ClientTransport = value;
+                FClient.ClientTransport = (wclClientTransportx)value;
             }
         }
         public wclIrDAClientParams IrDAParams

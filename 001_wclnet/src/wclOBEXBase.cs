@@ -28,12 +28,12 @@ namespace wclnet
 
         public void Add(wclFileSystemObjectPermission Permission)
         {
-            FPermissions.Add(Permission);
+            FPermissions.Add((WCLX.wclFileSystemObjectPermissionx)Permission);
         }
 
         public Boolean Contains(wclFileSystemObjectPermission Permission)
         {
-            return FPermissions.Contains(Permission);
+            return FPermissions.Contains((WCLX.wclFileSystemObjectPermissionx)Permission);
         }
 
         public void Clear()
@@ -43,7 +43,7 @@ namespace wclnet
 
         public void Remove(wclFileSystemObjectPermission Permission)
         {
-            FPermissions.Remove(Permission);
+            FPermissions.Remove((WCLX.wclFileSystemObjectPermissionx)Permission);
         }
     }
 
@@ -91,11 +91,11 @@ namespace wclnet
         {
             get
             {
-                return FObject.ObjectType;
+                return (wclFileSystemObjectType)FObject.ObjectType;
             }
             set
             {
-                FObject.ObjectType = value;
+                FObject.ObjectType = (WCLX.wclFileSystemObjectTypex)value;
             }
         }
 
@@ -167,6 +167,6 @@ namespace wclnet
         /// <summary>
         /// A new wrapper is made per access, sharing the COM item at that index.
         /// </summary>
-        public wclFileSystemObject this[int Index] { get { return new wclFileSystemObject(FObjects.Items[Index]); } }
+        public wclFileSystemObject this[int Index] { get { return new wclFileSystemObject(FObjects.get_Items(Index)); } }
     }
 }

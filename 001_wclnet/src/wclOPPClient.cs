@@ -26,7 +26,7 @@ namespace wclnet
             if (Complete != null)
             {
                 wclOBEXCompleteEventArgs e = new wclOBEXCompleteEventArgs();
-                e.Operation = Operation;
+                e.Operation = (wclOBEXOperation)Operation;
                 // The unchecked cast keeps the bit pattern of a negative result. For example, -1
                 // becomes 0xFFFFFFFF.
                 e.Result = ((uint)(Result));
@@ -62,7 +62,7 @@ namespace wclnet
             if (Started != null)
             {
                 wclOBEXStartedEventArg e = new wclOBEXStartedEventArg();
-                e.Operation = Operation;
+                e.Operation = (wclOBEXOperation)Operation;
                 Started(this, e);
             }
         }
@@ -126,11 +126,11 @@ namespace wclnet
         {
             get
             {
-                return FClient.ClientTransport;
+                return (wclClientTransport)FClient.ClientTransport;
             }
             set
             {
-                FClient.ClientTransport = value;
+                FClient.ClientTransport = (wclClientTransportx)value;
             }
         }
         public wclIrDAClientParams IrDAParams
@@ -144,14 +144,14 @@ namespace wclnet
         {
             get
             {
-                return new wclSerialPortClientParams(FClient.SerialParam);
+                return new wclSerialPortClientParams(FClient.SerialParams);
             }
         }
         public wclOBEXParams Param
         {
             get
             {
-                return new wclOBEXParams(FClient.Param);
+                return new wclOBEXParams(FClient.Params);
             }
         }
         public Boolean Active

@@ -33,12 +33,12 @@ namespace wclnet
 
 		public void Add(wclPhoneType PhoneType)
 		{
-			FAttr.Add(PhoneType);
+			FAttr.Add((wclPhoneTypex)PhoneType);
 		}
 
 		public bool Contains(wclPhoneType PhoneType)
 		{
-			return FAttr.Contains(PhoneType);
+			return FAttr.Contains((wclPhoneTypex)PhoneType);
 		}
 
 		public void Clear()
@@ -48,7 +48,7 @@ namespace wclnet
 
 		public void Remove(wclPhoneType PhoneType)
 		{
-			FAttr.Remove(PhoneType);
+			FAttr.Remove((wclPhoneTypex)PhoneType);
 		}
 
 		#endregion

@@ -6,6 +6,64 @@ using WCLX;
 
 namespace wclnet
 {
+	public class wclSpamAcceptDeviceEventArgs : EventArgs
+	{
+		public wclBluetoothDevice Device = null;
+		public Boolean Accept = true;
+	}
+
+	public class wclSpamConnectedEventArgs : EventArgs
+	{
+		public wclBluetoothDevice Device = null;
+		public UInt32 Result = 0;
+	}
+
+	/// <summary>
+	/// Carries only the device: Connecting, Disconnected, FilesSendStart and FilesSendComplete.
+	/// </summary>
+	public class wclSpamConnectingEventArgs : EventArgs
+	{
+		public wclBluetoothDevice Device = null;
+	}
+
+	/// <summary>
+	/// Carries the devices: DiscoveryComplete and DevicesAccepted.
+	/// </summary>
+	public class wclSpamDiscoveryCompleteEventArgs : EventArgs
+	{
+		public wclBluetoothDevices Devices = null;
+	}
+
+	public class wclSpamFileSendCompleteEventArgs : EventArgs
+	{
+		public wclBluetoothDevice Device = null;
+		public String FileName = "";
+		public UInt32 Result = 0;
+	}
+
+	public class wclSpamFileSendStartEventArgs : EventArgs
+	{
+		public wclBluetoothDevice Device = null;
+		public String FileName = "";
+	}
+
+	/// <summary>
+	/// A handler names the next file to send in FileName and sets More to be asked again.
+	/// </summary>
+	public class wclSpamGetFileEventArgs : EventArgs
+	{
+		public String FileName = "";
+		public Boolean More = false;
+	}
+
+	public class wclSpamProgressEventArgs : EventArgs
+	{
+		public wclBluetoothDevice Device = null;
+		public String FileName = "";
+		public UInt32 Position = 0;
+		public UInt32 Size = 0;
+	}
+
 	/// <summary>
 	/// Wraps the COM proximity sender and re-raises its connection-point events as .NET events;
 	/// this object is itself the event sink passed to Advise.

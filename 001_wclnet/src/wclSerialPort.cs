@@ -95,6 +95,6 @@ namespace wclnet
         /// The indexer builds a new wrapper on every access, but each one shares the same
         /// underlying COM item.
         /// </summary>
-        public wclSerialPort this[int Index] { get { return new wclSerialPort(FPorts.Items[Index]); } }
+        public wclSerialPort this[int Index] { get { return new wclSerialPort(FPorts.get_Items(Index)); } }
     }
 }

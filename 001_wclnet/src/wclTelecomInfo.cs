@@ -46,8 +46,8 @@ namespace wclnet
 
 		public wclEMailType EmailType
 		{
-			get { return FRec.EmailType; }
-			set { FRec.EmailType = value; }
+			get { return (wclEMailType)FRec.EmailType; }
+			set { FRec.EmailType = (wclEMailTypex)value; }
 		}
 
 		#endregion

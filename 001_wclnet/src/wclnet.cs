@@ -271,7 +271,7 @@ namespace wclnet
 		/// </summary>
 		public string BluetoothAPIToString( wclBluetoothAPI BluetoothAPI )
 		{
-			return FDiscovery.BluetoothAPIToString( (WCLX.wclBluetoothAPI)BluetoothAPI );
+			return FDiscovery.BluetoothAPIToString( (WCLX.wclBluetoothAPIx)BluetoothAPI );
 		}
 
 		public wclBluetoothAPI StringToBluetoothAPI( string Str ) 

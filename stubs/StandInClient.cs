@@ -1,0 +1,79 @@
+// Stand-in for the native WCLX server (see StandIn.cs): what the client coclasses share: the
+// connection settings and the reach of a remote Bluetooth device.
+namespace WCLX
+{
+    using System;
+    using System.IO;
+
+    /// <summary>
+    /// The settings of a connection that every client coclass carries.
+    /// </summary>
+    public abstract class StandInClient : StandInEventSource
+    {
+        private readonly wclBluetoothClientParamsxClass FBluetoothParams = new wclBluetoothClientParamsxClass();
+        private readonly wclIrDAClientParamsxClass FIrDAParams = new wclIrDAClientParamsxClass();
+        private readonly wclSerialPortClientParamsxClass FSerialParams = new wclSerialPortClientParamsxClass();
+        private readonly wclBuffersxClass FBuffers = new wclBuffersxClass();
+        private readonly wclTimeoutsxClass FTimeouts = new wclTimeoutsxClass();
+
+        public bool Active { get; protected set; }
+        public bool Connected { get; protected set; }
+        public wclClientTransportx ClientTransport { get; set; }
+        public int ConnectTimeOut { get; set; } = 10000;
+        public wclBluetoothClientParamsx BluetoothParams { get { return FBluetoothParams; } }
+        public wclIrDAClientParamsx IrDAParams { get { return FIrDAParams; } }
+        public wclSerialPortClientParamsx SerialParams { get { return FSerialParams; } }
+        public wclBuffersx Buffers { get { return FBuffers; } }
+        public wclTimeoutsx Timeouts { get { return FTimeouts; } }
+
+        /// <summary>
+        /// The folder of the remote Bluetooth device this client reached, or null.
+        /// </summary>
+        protected string Device;
+
+        /// <summary>
+        /// The signal level of the device reached, from the SignalLevel line of its device.txt;
+        /// 0 when no device is reached.
+        /// </summary>
+        public byte SignalLevel
+        {
+            get
+            {
+                string Folder = Device;
+                return Folder == null ? (byte)0 : byte.Parse(Air.Value(Air.Values(Path.Combine(Folder, "device.txt")), "SignalLevel", "0"));
+            }
+        }
+
+        /// <summary>
+        /// Reaches the remote Bluetooth device named by BluetoothParams and checks that it offers
+        /// Service; sets Device and returns success, or returns the code of what stands in the way.
+        /// </summary>
+        protected int ReachDevice(Guid Service)
+        {
+            Device = null;
+            if (ClientTransport != wclClientTransportx.ctBluetooth)
+                return Air.WCL_ERROR_INVALID_TRANSPORT;
+            if (BluetoothParams.Radio == null)
+                return Air.WCL_ERROR_RADIO_REQUIRED;
+            string Folder = Air.Device(BluetoothParams.Address);
+            if (Folder == null)
+                return Air.WCL_ERROR_UNABLE_CONNECT;
+            wclBluetoothDevicexClass Remote = new wclBluetoothDevicexClass { Address = BluetoothParams.Address };
+            if (Remote.EnumServices(BluetoothParams.Radio, Service.ToString()).Count == 0)
+                return Air.WCL_ERROR_SERVICE_NOT_FOUND;
+            Device = Folder;
+            return Air.WCL_ERROR_SUCCESS;
+        }
+    }
+
+    /// <summary>
+    /// The settings an OBEX client coclass adds to those of a connection.
+    /// </summary>
+    public abstract class StandInOBEXClient : StandInClient
+    {
+        private readonly wclOBEXParamsxClass FParams = new wclOBEXParamsxClass();
+
+        public bool OperationActive { get; protected set; }
+        public wclOBEXParamsx Params { get { return FParams; } }
+    }
+}
