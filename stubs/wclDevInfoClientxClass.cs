@@ -2,6 +2,7 @@
 namespace WCLX
 {
     using System;
+    using System.IO;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
@@ -9,25 +10,52 @@ namespace WCLX
     [Guid("E1120FA4-6903-44FB-84D7-8BF1C4A9377C"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("WCLX.IwclDevInfoClientxEvents\0\0")]
     public class wclDevInfoClientxClass : StandInOBEXClient, IwclDevInfoClientx, wclDevInfoClientx, IwclDevInfoClientxEvents_Event
     {
+        /// <summary>
+        /// The device information is read over the IrMC Sync service, the one that serves it.
+        /// </summary>
+        private static readonly Guid IrMCSync = new Guid("00001104-0000-1000-8000-00805F9B34FB");
+
         [DispId(0xc9)]
         public virtual void Open()
         {
-            throw new NotSupportedException();
+            if (Active)
+                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
+            int Result = ReachDevice(IrMCSync);
+            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
+            Raise<IwclDevInfoClientxEvents>(s => s.Connect(Result));
         }
+        /// <summary>
+        /// Reads the IMEI, Manufacturer and Model lines of the device's device.txt.
+        /// </summary>
         [DispId(0xca)]
         public virtual void Get()
         {
-            throw new NotSupportedException();
+            if (!Connected)
+                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
+            if (OperationActive)
+                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+            OperationActive = true;
+            Raise<IwclDevInfoClientxEvents>(s => s.Started(wclOBEXOperationx.ooGet));
+            var Values = Air.Values(Path.Combine(Device, "device.txt"));
+            OperationActive = false;
+            Raise<IwclDevInfoClientxEvents>(s => s.GetComplete(Air.WCL_ERROR_SUCCESS, Air.Value(Values, "IMEI"), Air.Value(Values, "Manufacturer"), Air.Value(Values, "Model")));
         }
+        /// <summary>
+        /// Ends the session.
+        /// </summary>
         [DispId(0xcb)]
         public virtual void Terminate()
         {
-            throw new NotSupportedException();
+            Close();
         }
         [DispId(0xd3)]
         public virtual void Close()
         {
-            throw new NotSupportedException();
+            if (!Active)
+                return;
+            Active = Connected = false;
+            Device = null;
+            Raise<IwclDevInfoClientxEvents>(s => s.Disconnect());
         }
 
         public bool Autodetect { get; set; }

@@ -2,27 +2,80 @@
 namespace WCLX
 {
     using System;
+    using System.IO;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
 
     [ComSourceInterfaces("WCLX.IwclOPPClientxEvents\0\0"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), Guid("064814CE-63DD-4447-929A-389D9B8816B4")]
     public class wclOPPClientxClass : StandInOBEXClient, IwclOPPClientx, wclOPPClientx, IwclOPPClientxEvents_Event
     {
+        /// <summary>
+        /// The OBEX Object Push service class a device must offer.
+        /// </summary>
+        private static readonly Guid ObjectPush = new Guid("00001105-0000-1000-8000-00805F9B34FB");
+
+        /// <summary>
+        /// Reaches the device named by BluetoothParams; the session is open when the result is success.
+        /// </summary>
+        internal int Connect()
+        {
+            if (Active)
+                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
+            int Result = ReachDevice(ObjectPush);
+            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
+            return Result;
+        }
+
+        /// <summary>
+        /// Pushes an object as the device's user answers it (the Answer line of its device.txt):
+        /// accept lands it in the device's inbox packet by packet, decline rejects it, ignore leaves
+        /// the pusher waiting until ConnectTimeOut has passed or Abort is set.
+        /// </summary>
+        internal int Push(string ObjectName, byte[] Data, Action<int, int> Progress, WaitHandle Abort)
+        {
+            switch (Air.Value(Air.Values(Path.Combine(Device, "device.txt")), "Answer", "accept").ToLowerInvariant())
+            {
+                case "decline":
+                    return Air.WCL_ERROR_OBEX_REJECTED;
+                case "ignore":
+                    Abort.WaitOne(ConnectTimeOut);
+                    return Air.WCL_ERROR_TIMEOUT;
+            }
+            int Position = 0;
+            do
+            {
+                Position = Math.Min(Position + Params.PacketSize, Data.Length);
+                Progress(Position, Data.Length);
+            } while (Position < Data.Length);
+            Directory.CreateDirectory(Path.Combine(Device, "inbox"));
+            File.WriteAllBytes(Path.Combine(Device, "inbox", ObjectName), Data);
+            return Air.WCL_ERROR_SUCCESS;
+        }
+
+        /// <summary>
+        /// Ends the session.
+        /// </summary>
         [DispId(0xc9)]
         public virtual void Terminate()
         {
-            throw new NotSupportedException();
+            Close();
         }
         [DispId(0xca)]
         public virtual void Close()
         {
-            throw new NotSupportedException();
+            if (!Active)
+                return;
+            Active = Connected = false;
+            Device = null;
+            Raise<IwclOPPClientxEvents>(s => s.Disconnect());
         }
         [DispId(0xcb)]
         public virtual void Open()
         {
-            throw new NotSupportedException();
+            int Result = Connect();
+            Raise<IwclOPPClientxEvents>(s => s.Connect(Result));
         }
         /// <summary>
         /// Put uses DispId 0xd7 while the other members use 0xc9 to 0xcb; the gap comes from the
@@ -31,7 +84,15 @@ namespace WCLX
         [DispId(0xd7)]
         public virtual void Put([In, MarshalAs(UnmanagedType.BStr)] string ObjectName, [In] ref Array ObjectData)
         {
-            throw new NotSupportedException();
+            if (!Connected)
+                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
+            if (OperationActive)
+                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+            OperationActive = true;
+            Raise<IwclOPPClientxEvents>(s => s.Started(wclOBEXOperationx.ooPut));
+            int Result = Push(ObjectName, (byte[])ObjectData, (Position, Size) => Raise<IwclOPPClientxEvents>(s => s.Progress(Position, Size)), new ManualResetEvent(false));
+            OperationActive = false;
+            Raise<IwclOPPClientxEvents>(s => s.Complete(Result, wclOBEXOperationx.ooPut));
         }
 
         private IwclOPPClientxEvents_EventProvider FProvider;

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using wclnet;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Job 10 (OBEX object push) and job 12 (device information) through wclnet's clients.
+    /// </summary>
+    public class ObjectPushTests
+    {
+        internal static readonly string ObjectPush = "Service: " + wclUUIDs.OBEXObjectPushServiceClass_UUID + ";9;OBEX Object Push;";
+
+        internal static void Radio(AirFolder Air)
+        {
+            Air.Radio("baMicrosoft", "00:11:22:33:44:55", "My PC");
+        }
+
+        /// <summary>
+        /// Opens an object push client on the device, puts Data as advert.bin, closes; returns the
+        /// events with what the client said at each.
+        /// </summary>
+        private static string Push(string Address, byte[] Data)
+        {
+            List<string> Events = new List<string>();
+            wclOPPClient Client = new wclOPPClient();
+            Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+            Client.BluetoothParams.Address = Address;
+            Client.ConnectTimeOut = 200;
+            Client.Connect += (s, e) => Events.Add("Connect " + e.Result.ToString("X") + " " + Client.Active + " " + Client.Connected);
+            Client.Started += (s, e) => Events.Add("Started " + e.Operation + " " + Client.OperationActive);
+            Client.Progress += (s, e) => Events.Add("Progress " + e.Position + "/" + e.Size);
+            Client.Complete += (s, e) => Events.Add("Complete " + e.Result.ToString("X") + " " + Client.OperationActive);
+            Client.Disconnect += (s, e) => Events.Add("Disconnect " + Client.Active + " " + Client.Connected);
+            Client.Open();
+            if (Client.Connected)
+            {
+                Client.Put("advert.bin", new MemoryStream(Data));
+                Client.Close();
+            }
+            return string.Join(", ", Events);
+        }
+
+        [Fact]
+        public void PutLandsInTheInboxOnAcceptAndReportsDeclineAndIgnore()
+        {
+            using (AirFolder Air = new AirFolder())
+            {
+                Radio(Air);
+                string Anna = Air.Device("00:00:00:00:00:01", "Name: Anna", "Answer: accept", ObjectPush);
+                string Bob = Air.Device("00:00:00:00:00:02", "Name: Bob", "Answer: decline", ObjectPush);
+                Air.Device("00:00:00:00:00:03", "Name: Carl", "Answer: ignore", ObjectPush);
+                byte[] Data = new byte[5000];
+                new Random(1).NextBytes(Data);
+
+                Assert.Equal("Connect 0 True True, Started ooPut True, Progress 4096/5000, Progress 5000/5000, Complete 0 False, Disconnect False False",
+                    Push("00:00:00:00:00:01", Data));
+                Assert.Equal(Data, File.ReadAllBytes(Path.Combine(Anna, "inbox", "advert.bin")));
+                Assert.Equal("Connect 0 True True, Started ooPut True, Complete 8000F035 False, Disconnect False False", Push("00:00:00:00:00:02", Data));
+                Assert.False(Directory.Exists(Path.Combine(Bob, "inbox")));
+                Assert.Equal("Connect 0 True True, Started ooPut True, Complete 8000F02F False, Disconnect False False", Push("00:00:00:00:00:03", Data));
+            }
+        }
+
+        [Fact]
+        public void OpenReportsADeviceWithoutObjectPushAndOneOutOfRange()
+        {
+            using (AirFolder Air = new AirFolder())
+            {
+                Radio(Air);
+                Air.Device("00:00:00:00:00:04", "Name: Headset", "Service: " + wclUUIDs.HeadsetServiceClass_UUID + ";2;Headset;");
+                Assert.Equal("Connect 8000F02E False False", Push("00:00:00:00:00:04", new byte[1]));
+                Assert.Equal("Connect 8000F02B False False", Push("00:00:00:00:00:09", new byte[1]));
+            }
+        }
+
+        [Fact]
+        public void GetReadsTheDeviceInformation()
+        {
+            using (AirFolder Air = new AirFolder())
+            {
+                Radio(Air);
+                Air.Device("00:00:00:00:00:05", "Name: Phone", "Service: " + wclUUIDs.IrMCSyncServiceClass_UUID + ";11;IrMC Sync;",
+                    "IMEI: 351234567890123", "Manufacturer: Nokia", "Model: 6230i");
+                wclGetCapabilitiesCompleteEventArgs Info = null;
+                wclDevInfoClient Client = new wclDevInfoClient();
+                Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+                Client.BluetoothParams.Address = "00:00:00:00:00:05";
+                Client.GetComplete += (s, e) => Info = e;
+                Client.Open();
+                Client.Get();
+                Client.Close();
+                Assert.Equal(new object[] { 0u, "351234567890123", "Nokia", "6230i" }, new object[] { Info.Result, Info.IMEI, Info.Manufacturer, Info.Model });
+                Assert.False(Client.Active);
+            }
+        }
+    }
+}
