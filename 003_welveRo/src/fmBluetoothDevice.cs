@@ -23,11 +23,11 @@ namespace welveRo
 		private wclResult declineResult = wclResult.WCL_ERROR_UNKNOWN;
 		private string deviceClass = "Unknown";
 
-		private wclBluetoothAPI deviceDiscoveryStack = wclBluetoothAPI.apiMicrosoft;
+		private wclBluetoothAPI deviceDiscoveryStack = wclBluetoothAPI.baMicrosoft;
 		private DateTime deviceFound = DateTime.Now;
 		private string deviceModel = "Unknown";
 		private string deviceName = "Unnamed";
-		private wclBluetoothAPI deviceSendingStack = wclBluetoothAPI.apiMicrosoft;
+		private wclBluetoothAPI deviceSendingStack = wclBluetoothAPI.baMicrosoft;
 
 		private int monitorTime;
 		private bool hasBeenAccepted;

@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 
 namespace welveRo
 {
-    public class fmDeviceManager
+    public partial class fmDeviceManager
     {
         /// <summary>
         /// Each read produces a new random four-digit PIN string, from "0000" to "9998".

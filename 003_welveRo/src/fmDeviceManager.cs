@@ -1,6 +1,7 @@
 #region Using
 using System;
 using System.Collections.Generic;
+using System.IO;
 using wclnet;
 #endregion
 
@@ -10,7 +11,7 @@ namespace welveRo
     /// You may never need to use this class but remember, it is there if you need it.
     /// It manages current connections, available radios and converts object types to data that is accessible - BluetoothAPI to String etc.
     /// </summary>
-    public class fmDeviceManager
+    public partial class fmDeviceManager
     {
         #region Variables
 
@@ -77,6 +78,28 @@ namespace welveRo
             {
             }
             return set;
+        }
+
+        /// <summary>
+        /// The maker's name for an address, by its first three bytes, from oui.txt beside the
+        /// program: lines of the IEEE registry's oui.txt, e.g. "00-1E-3A (hex) Nokia Danmark A/S".
+        /// An unknown prefix gives "Unknown".
+        /// </summary>
+        public static string SetManufacturer(string Address)
+        {
+            // "00:1E:3A:00:00:01", "001E3A000001" and "00-1e-3a-00-00-01" all give "00-1E-3A".
+            string hex = "";
+            foreach (char ch in Address)
+            {
+                if (Uri.IsHexDigit(ch)) hex += char.ToUpperInvariant(ch);
+            }
+            if (hex.Length < 6) return "Unknown";
+            string prefix = hex.Substring(0, 2) + "-" + hex.Substring(2, 2) + "-" + hex.Substring(4, 2) + " ";
+            foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "oui.txt")))
+            {
+                if (line.StartsWith(prefix)) return line.Substring(line.IndexOf("(hex)") + 5).Trim();
+            }
+            return "Unknown";
         }
 
         #endregion
@@ -221,6 +244,7 @@ namespace welveRo
                 case "WCL_ERROR_UNABLE_PAIR": return wclResult.WCL_ERROR_UNABLE_PAIR;
                 case "WCL_ERROR_CANCELLED_BY_USER": return wclResult.WCL_ERROR_CANCELLED_BY_USER;
                 case "WCL_ERROR_ACCESS_DENIED": return wclResult.WCL_ERROR_ACCESS_DENIED;
+                case "WCL_ERROR_UNABLE_UNPAIR": return wclResult.WCL_ERROR_UNABLE_UNPAIR;
                 case "WCL_ERROR_CONNECTION_ACTIVE": return wclResult.WCL_ERROR_CONNECTION_ACTIVE;
                 case "WCL_ERROR_INVALID_TIMEOUT": return wclResult.WCL_ERROR_INVALID_TIMEOUT;
                 case "WCL_ERROR_INVALID_BUFFER": return wclResult.WCL_ERROR_INVALID_BUFFER;
@@ -356,8 +380,8 @@ namespace welveRo
                 case 0x00000000: return "Unknown Device";
                 case 0x00000001:
                     {
-                        // Every minor switch uses the same six-bit field (COD & 0xfc) >> 2, so the
-                        // minor value is always in 0..63. The default branch gives the general
+                        // Every minor switch but LAN access uses the six-bit field (COD & 0xfc) >> 2,
+                        // so the minor value is always in 0..63. The default branch gives the general
                         // name of the major class for any value not listed.
                         switch ((COD & 0xfc) >> 2)
                         {
@@ -422,9 +446,9 @@ namespace welveRo
                     }
                 case 0x00000003:
                     {
-                        // The minor value is compared whole here. Any value from 7 to 63 gives the
+                        // The load is read from bits 5 to 7, giving 0 to 7; 7, full, gives the
                         // plain "LAN Access".
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_LAN_ACCESS_MASK) >> (int)fmConstants.COD_LAN_ACCESS_BIT_OFFSET)
                         {
                             case 0: return "LAN Access 0 Used";
                             case 1: return "LAN Access 17 Used";
@@ -529,10 +553,10 @@ namespace welveRo
             string ch = "";
             switch (api)
             {
-                case wclBluetoothAPI.btAPIBlueSoleil: ch = "BlueSoleil"; break;
-                case wclBluetoothAPI.btAPIMicrosoft: ch = "Microsoft"; break;
-                case wclBluetoothAPI.btAPIToshiba: ch = "Toshiba"; break;
-                case wclBluetoothAPI.btAPIWidcomm: ch = "WidComm"; break;
+                case wclBluetoothAPI.baBlueSoleil: ch = "BlueSoleil"; break;
+                case wclBluetoothAPI.baMicrosoft: ch = "Microsoft"; break;
+                case wclBluetoothAPI.baToshiba: ch = "Toshiba"; break;
+                case wclBluetoothAPI.baWidComm: ch = "WidComm"; break;
             }
             return ch;
         }
@@ -550,16 +574,14 @@ namespace welveRo
             // which return a fallback value.
             switch (API)
             {
-                case "Microsoft": return wclBluetoothAPI.btAPIMicrosoft;
-                case "WidComm": return wclBluetoothAPI.btAPIWidcomm;
-                case "Toshiba": return wclBluetoothAPI.btAPIToshiba;
-                case "BlueSoleil": return wclBluetoothAPI.btAPIBlueSoleil;
-                // This label is spelled "baMicrosft", so only that exact spelling is accepted for
-                // the Microsoft "ba" form.
-                case "baMicrosft": return wclBluetoothAPI.btAPIMicrosoft;
-                case "baWidComm": return wclBluetoothAPI.btAPIWidcomm;
-                case "baToshiba": return wclBluetoothAPI.btAPIToshiba;
-                case "baBlueSoleil": return wclBluetoothAPI.btAPIBlueSoleil;
+                case "Microsoft": return wclBluetoothAPI.baMicrosoft;
+                case "WidComm": return wclBluetoothAPI.baWidComm;
+                case "Toshiba": return wclBluetoothAPI.baToshiba;
+                case "BlueSoleil": return wclBluetoothAPI.baBlueSoleil;
+                case "baMicrosoft": return wclBluetoothAPI.baMicrosoft;
+                case "baWidComm": return wclBluetoothAPI.baWidComm;
+                case "baToshiba": return wclBluetoothAPI.baToshiba;
+                case "baBlueSoleil": return wclBluetoothAPI.baBlueSoleil;
                 default: throw new Exception("String not recognised as a Bluetooth API");
             }
 

@@ -31,8 +31,8 @@ namespace welveRo
 		{
 			try
 			{
-				// Set the startup folder path
-				StartupFolder = HKCU.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run\", true);
+				// Set the startup folder path, made where the registry lacks it (Mono)
+				StartupFolder = HKCU.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run\");
 
 				// Set the registration path for this program
 				ApplicationFolder = HKCU.OpenSubKey(@"Software\EvriNia\" + AppName + @"\", true);

@@ -21,7 +21,7 @@ namespace welveRo
         public void Create(string outputPath, bool runFile)
 		{
 			StreamWriter sw = new StreamWriter(outputPath);
-			sw.WriteLine(",Campaign Name:," + "My Campaign" + ",,,Totals: ," + campaignDb.Successes + "," + campaignDb.Missed + "," + campaignDb.Declined + ",,");
+			sw.WriteLine(",Campaign Name:," + campaignManager.Name + ",,,Totals: ," + campaignDb.Successes + "," + campaignDb.Missed + "," + campaignDb.Declined + ",,");
 			sw.WriteLine(",Site Name:," + fmDeviceManager.RadioName + ",,,,,,,");
 			sw.WriteLine(",,,,,,,,,");
 			sw.WriteLine("ID,Device Name,Device Type,MAC Address,Manufacturer,Time Found,Accepted,No Decision,Declined,,");
