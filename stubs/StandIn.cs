@@ -172,11 +172,15 @@ namespace WCLX
         internal const int WCL_ERROR_NOT_CONNECTED = unchecked((int)0x8000F029);
         internal const int WCL_ERROR_INVALID_TRANSPORT = unchecked((int)0x8000F02A);
         internal const int WCL_ERROR_UNABLE_CONNECT = unchecked((int)0x8000F02B);
+        internal const int WCL_ERROR_WRITE_ERROR = unchecked((int)0x8000F02D);
         internal const int WCL_ERROR_SERVICE_NOT_FOUND = unchecked((int)0x8000F02E);
         internal const int WCL_ERROR_TIMEOUT = unchecked((int)0x8000F02F);
+        internal const int WCL_ERROR_OBEX_SESSION_CANCELLED = unchecked((int)0x8000F031);
         internal const int WCL_ERROR_FILE_NOT_FOUND = unchecked((int)0x8000F033);
+        internal const int WCL_ERROR_UNABLE_OPEN_FILE = unchecked((int)0x8000F034);
         internal const int WCL_ERROR_OBEX_REJECTED = unchecked((int)0x8000F035);
         internal const int WCL_ERROR_NO_ACTIVE_OPERATION = unchecked((int)0x8000F036);
+        internal const int WCL_ERROR_INVALID_IRMC_OBJECT = unchecked((int)0x8000F03A);
         internal const int WCL_ERROR_AUTHENTICATOR_ACTIVE = unchecked((int)0x8000F03C);
         internal const int WCL_ERROR_AUTHENTICATOR_ALREADY_STARTED = unchecked((int)0x8000F03D);
         internal const int WCL_ERROR_PROXIMITY_SENDER_ACTIVE = unchecked((int)0x8000F03F);

@@ -2,6 +2,7 @@
 namespace WCLX
 {
     using System;
+    using System.IO;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
@@ -13,34 +14,125 @@ namespace WCLX
     [ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComSourceInterfaces("WCLX.IwclIrMCSyncClientxEvents\0\0"), Guid("2FD089EA-1EA4-4600-8F7A-3AE959D4D7F8")]
     public class wclIrMCSyncClientxClass : StandInOBEXClient, IwclIrMCSyncClientx, wclIrMCSyncClientx, IwclIrMCSyncClientxEvents_Event
     {
+        private static readonly Guid IrMCSync = new Guid("00001104-0000-1000-8000-00805F9B34FB");
+        private bool FTerminated;
+
+        /// <summary>
+        /// Opens a session with the device's IrMC objects and raises Connect with the result.
+        /// </summary>
         [DispId(0xc9)]
         public virtual void Open()
         {
-            throw new NotSupportedException();
+            if (Active)
+                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
+            int Result = ReachDevice(IrMCSync);
+            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
+            Raise<IwclIrMCSyncClientxEvents>(s => s.Connect(Result));
         }
+
+        /// <summary>
+        /// The file of an IrMC object beside the device's device.txt: calendar.vcs or
+        /// phonebook.vcf. Fails the call when no session is open or an operation runs.
+        /// </summary>
+        private string ObjectPath(wclIrMCSyncObjectx AObject)
+        {
+            if (!Connected)
+                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
+            if (OperationActive)
+                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+            if (AObject != wclIrMCSyncObjectx.soCalendar && AObject != wclIrMCSyncObjectx.soPhoneBook)
+                Air.Fail(Air.WCL_ERROR_INVALID_IRMC_OBJECT);
+            return Path.Combine(Device, AObject == wclIrMCSyncObjectx.soCalendar ? "calendar.vcs" : "phonebook.vcf");
+        }
+
+        /// <summary>
+        /// Runs Work as an operation: Started, then Work, which raises Progress and returns the
+        /// result, then Complete with it.
+        /// </summary>
+        private void Run(wclOBEXOperationx Operation, Func<int> Work)
+        {
+            OperationActive = true;
+            FTerminated = false;
+            int Result;
+            try
+            {
+                Raise<IwclIrMCSyncClientxEvents>(s => s.Started(Operation));
+                Result = Work();
+            }
+            finally
+            {
+                OperationActive = false;
+            }
+            Raise<IwclIrMCSyncClientxEvents>(s => s.Complete(Result, Operation));
+        }
+
+        /// <summary>
+        /// Moves Size bytes a packet (Params.PacketSize) at a time, raising Progress after each;
+        /// returns success, or cancelled when Terminate stopped it.
+        /// </summary>
+        private int Transfer(int Size)
+        {
+            int Packet = Math.Max(1, (int)(ushort)Params.PacketSize);
+            int Position = 0;
+            do
+            {
+                Position = Math.Min(Size, Position + Packet);
+                Raise<IwclIrMCSyncClientxEvents>(s => s.Progress(Position, Size));
+            }
+            while (Position < Size && !FTerminated);
+            return FTerminated ? Air.WCL_ERROR_OBEX_SESSION_CANCELLED : Air.WCL_ERROR_SUCCESS;
+        }
+
         /// <summary>
         /// AObject selects soCalendar (0) or soPhoneBook (1); the enum's integer value is what
-        /// crosses to the native call.
+        /// crosses to the native call. Raises GetComplete with the object (none when it fails).
         /// </summary>
         [DispId(0xca)]
         public virtual void Get([In] wclIrMCSyncObjectx AObject)
         {
-            throw new NotSupportedException();
+            string FileName = ObjectPath(AObject);
+            Run(wclOBEXOperationx.ooGet, () =>
+            {
+                byte[] Data = File.Exists(FileName) ? File.ReadAllBytes(FileName) : null;
+                int Result = Data == null ? Air.WCL_ERROR_FILE_NOT_FOUND : Transfer(Data.Length);
+                Raise<IwclIrMCSyncClientxEvents>(s => s.GetComplete(Result, Result == Air.WCL_ERROR_SUCCESS ? Data : new byte[0]));
+                return Result;
+            });
         }
+        /// <summary>
+        /// Replaces the object with ObjectData.
+        /// </summary>
         [DispId(0xcb)]
         public virtual void Put([In] wclIrMCSyncObjectx AObject, [In] ref Array ObjectData)
         {
-            throw new NotSupportedException();
+            string FileName = ObjectPath(AObject);
+            byte[] Data = (byte[])ObjectData;
+            Run(wclOBEXOperationx.ooPut, () =>
+            {
+                int Result = Transfer(Data.Length);
+                if (Result == Air.WCL_ERROR_SUCCESS)
+                    File.WriteAllBytes(FileName, Data);
+                return Result;
+            });
         }
+        /// <summary>
+        /// Stops the running operation after its current packet; it completes as cancelled.
+        /// </summary>
         [DispId(0xce)]
         public virtual void Terminate()
         {
-            throw new NotSupportedException();
+            if (!OperationActive)
+                Air.Fail(Air.WCL_ERROR_NO_ACTIVE_OPERATION);
+            FTerminated = true;
         }
         [DispId(0xd6)]
         public virtual void Close()
         {
-            throw new NotSupportedException();
+            if (!Active)
+                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
+            Active = Connected = false;
+            Device = null;
+            Raise<IwclIrMCSyncClientxEvents>(s => s.Disconnect());
         }
 
         private IwclIrMCSyncClientxEvents_EventProvider FProvider;

@@ -1,7 +1,11 @@
 // Stand-in for the native WCLX server (see StandIn.cs): watches the USB devices of the air.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 namespace WCLX
 {
@@ -12,19 +16,74 @@ namespace WCLX
 	public class wclUSBMonitorxClass : StandInEventSource, IwclUSBMonitorx, wclUSBMonitorx, IwclUSBMonitorxEvents_Event
 	{
 		/// <summary>
+		/// How often the watch looks at the usb/ folder of the air.
+		/// </summary>
+		internal const int PollTime = 100;
+
+		private readonly ManualResetEvent FClosed = new ManualResetEvent(false);
+		private Thread FWatch;
+
+		/// <summary>
+		/// The USB devices plugged in: a file each in usb/ with its Device, Driver and FriendlyName
+		/// lines (Device defaults to the file name), by file name.
+		/// </summary>
+		private static Dictionary<string, string[]> Devices()
+		{
+			Dictionary<string, string[]> Result = new Dictionary<string, string[]>();
+			string Folder = Air.Path("usb");
+			if (Folder != null && Directory.Exists(Folder))
+				foreach (string FileName in Directory.GetFiles(Folder).OrderBy(f => f, StringComparer.Ordinal))
+				{
+					Dictionary<string, List<string>> Values = Air.Values(FileName);
+					Result[FileName] = new[] { Air.Value(Values, "Device", Path.GetFileName(FileName)),
+						Air.Value(Values, "Driver"), Air.Value(Values, "FriendlyName") };
+				}
+			return Result;
+		}
+
+		/// <summary>
 		/// DispIds 201 and 202 must match the native interface; the native component sets how Close
 		/// and Open pair up.
 		/// </summary>
 		[DispId(201)]
 		virtual public void Close()
 		{
-			throw new NotSupportedException();
+			if (!Active)
+				return;
+			FClosed.Set();
+			if (FWatch != Thread.CurrentThread)
+				FWatch.Join();
+			Active = false;
 		}
 
+		/// <summary>
+		/// Watches usb/ on its own thread until Close: a device file that appears raises Plugged,
+		/// one that goes raises Unplugged. The devices already there at Open raise nothing.
+		/// </summary>
 		[DispId(202)]
 		virtual public void Open()
 		{
-			throw new NotSupportedException();
+			if (Active)
+				return;
+			Dictionary<string, string[]> Known = Devices();
+			FClosed.Reset();
+			FWatch = new Thread(() =>
+			{
+				while (!FClosed.WaitOne(PollTime))
+				{
+					Dictionary<string, string[]> Now;
+					// A file that goes while it is read is seen at the next look.
+					try { Now = Devices(); } catch (IOException) { continue; }
+					foreach (string[] Gone in Known.Where(d => !Now.ContainsKey(d.Key)).Select(d => d.Value))
+						Raise<IwclUSBMonitorxEvents>(s => s.Unplugged(Gone[0], Gone[1], Gone[2]));
+					foreach (string[] Came in Now.Where(d => !Known.ContainsKey(d.Key)).Select(d => d.Value))
+						Raise<IwclUSBMonitorxEvents>(s => s.Plugged(Came[0], Came[1], Came[2]));
+					Known = Now;
+				}
+			});
+			FWatch.IsBackground = true;
+			FWatch.Start();
+			Active = true;
 		}
 
 		public bool Active { get; private set; }

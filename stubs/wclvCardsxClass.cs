@@ -1,6 +1,7 @@
 // Stand-in for the native WCLX server (see StandIn.cs): the vCards of one file.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace WCLX
@@ -45,23 +46,31 @@ namespace WCLX
 		[DispId(204)]
 		virtual public void Delete([In] int Index)
 		{
+			get_Card(Index);
 			FCards.RemoveAt(Index);
 		}
 
 		/// <summary>
 		/// The file name is marshalled as a BSTR; the native component reads the file and reports
-		/// any error.
+		/// any error. Every card of the file replaces the list.
 		/// </summary>
 		[DispId(205)]
 		virtual public void LoadFromFile([In][MarshalAs(UnmanagedType.BStr)] string FileName)
 		{
-			throw new NotSupportedException();
+			string Text = wclvCardxClass.Load(FileName);
+			Clear();
+			wclvCardxClass.Read(Text, () =>
+			{
+				wclvCardxClass Card = new wclvCardxClass();
+				FCards.Add(Card);
+				return Card;
+			});
 		}
 
 		[DispId(206)]
 		virtual public void SaveToFile([In][MarshalAs(UnmanagedType.BStr)] string FileName)
 		{
-			throw new NotSupportedException();
+			wclvCardxClass.Save(FileName, string.Concat(FCards.Select(c => wclvCardxClass.Write(c))));
 		}
 
 		public int Count
@@ -71,6 +80,8 @@ namespace WCLX
 
 		public wclvCardx get_Card(int Index)
 		{
+			if (Index < 0 || Index >= FCards.Count)
+				Air.Fail(Air.WCL_ERROR_INDEX_OUT_OF_RANGE);
 			return FCards[Index];
 		}
 	}
