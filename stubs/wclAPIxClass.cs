@@ -84,7 +84,7 @@ namespace WCLX
         }
 
         /// <summary>
-        /// The transports the air holds: Bluetooth with a radio, IrDA with devices under irda/,
+        /// The transports the air holds: Bluetooth with a radio, IrDA with a device file in irda/,
         /// serial with ports in serial.txt, ActiveSync with an activesync.txt; none while the library
         /// is not loaded.
         /// </summary>
@@ -98,7 +98,7 @@ namespace WCLX
                 if (Air.Radios().Any())
                     Transports.Transports.Add(wclTransportx.trBluetooth);
                 string IrDA = Air.Path("irda");
-                if (IrDA != null && Directory.Exists(IrDA) && Directory.GetDirectories(IrDA).Any())
+                if (IrDA != null && Directory.Exists(IrDA) && Directory.GetFiles(IrDA, "*.txt").Any())
                     Transports.Transports.Add(wclTransportx.trIrDA);
                 if (Air.Lines(Air.Path("serial.txt")).Any())
                     Transports.Transports.Add(wclTransportx.trSerial);

@@ -65,7 +65,9 @@ namespace tests
             Assert.True(API.BluetoothAPIs.Contains(wclBluetoothAPI.baMicrosoft));
             Assert.False(API.BluetoothAPIs.Contains(wclBluetoothAPI.baWidComm));
             Assert.True(API.Transports.Contains(wclTransport.trBluetooth));
-            Assert.False(API.Transports.Contains(wclTransport.trSerial));
+            Assert.False(API.Transports.Contains(wclTransport.trIrDA));
+            Air.Write("irda/00000001.txt", "Name: Laptop");
+            Assert.True(API.Transports.Contains(wclTransport.trIrDA));
             Air.Radio("baWidComm", "00:10:60:AA:BB:CD", "Second dongle");
             Assert.True(Changed.WaitOne(5000));
             Assert.True(API.BluetoothAPIs.Contains(wclBluetoothAPI.baWidComm));
