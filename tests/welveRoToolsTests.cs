@@ -91,7 +91,7 @@ namespace tests
             IWebProxy Before = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port + "/");
             // The program's folder under My Documents, where the banner lands.
-            string Folder = Path.Combine(Home, "BlueBroadcaster Wizard Bravidor");
+            string Folder = Path.Combine(Home, fmProgram.AppName);
             bool Made = !Directory.Exists(Folder);
             try
             {

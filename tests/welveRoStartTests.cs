@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Microsoft.Win32;
+using welveRo;
+using Xunit;
+
+namespace tests
+{
+    public class welveRoStartTests
+    {
+        [Fact]
+        public void CampaignRunsFromTheStart()
+        {
+            string Home = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), fmProgram.AppName);
+            string Settings = @"Software\EvriNia\" + fmProgram.AppName;
+            bool FirstRun = !Directory.Exists(Home) && Registry.CurrentUser.OpenSubKey(Settings) == null;
+            using (AirFolder Air = new AirFolder())
+            {
+                string Campaigns = Path.Combine(Air.Path, "campaigns");
+                string Advert = Air.Write("Welcome.txt", "10% off today");
+                string Push = "Service: 00001105-0000-1000-8000-00805f9b34fb;9;OBEX Object Push;Push";
+                Air.Radio("baMicrosoft", "00:0A:3A:52:7C:01", "Shop window");
+                string Accepts = Air.Device("00:1E:3A:10:20:01", "Name: Anna", "ClassOfDevice: 5A020C", "Answer: accept", Push);
+                string Declines = Air.Device("00:12:47:10:20:02", "Name: Ben", "ClassOfDevice: 5A020C", "Answer: decline", Push);
+                string Ignores = Air.Device("00:1A:75:10:20:03", "Name: Carl", "ClassOfDevice: 5A0204", "Answer: ignore", Push);
+                string Headset = Air.Device("00:0A:D9:10:20:04", "Name: Headset", "ClassOfDevice: 200404", Push);
+                try
+                {
+                    Assert.Equal(1, fmProgram.Main(new[] { Campaigns, "Spring" }));
+                    Assert.Equal(0, fmProgram.Main(new[] { Campaigns, "Spring", Advert, "--rounds", "2" }));
+                }
+                finally
+                {
+                    if (FirstRun && Directory.Exists(Home))
+                        Directory.Delete(Home, true);
+                    if (FirstRun)
+                        Registry.CurrentUser.DeleteSubKeyTree(Settings, false);
+                }
+
+                Assert.Equal("10% off today", File.ReadAllText(Path.Combine(Accepts, "inbox", "Welcome.txt")).Trim());
+                Assert.DoesNotContain(new[] { Declines, Ignores, Headset }, d => Directory.Exists(Path.Combine(d, "inbox")));
+                string Spring = Path.Combine(Campaigns, "Spring");
+                Assert.Equal(",Campaign Name:,Spring,,,Totals: ,1,2,2,,", File.ReadLines(Path.Combine(Spring, "Report", "Spring.csv")).First());
+                Assert.True(File.Exists(Path.Combine(Spring, "Report", "Spring.html")));
+                XmlDocument Stats = new XmlDocument();
+                Stats.Load(Path.Combine(Spring, "Spring.baf"));
+                Assert.Equal("1 2 2 4", string.Join(" ", new[] { "accepted", "nodecision", "declined", "totaldevices" }.Select(n => Stats.GetElementsByTagName(n)[0].InnerText)));
+                Assert.Equal(new[] { "Declined", "Missed", "Sent", "Declined", "Missed" },
+                    File.ReadLines(Path.Combine(Spring, "Activity.baf")).Select(l => l.Split('\t')[3]).ToArray());
+            }
+        }
+    }
+}
