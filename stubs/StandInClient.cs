@@ -75,5 +75,72 @@ namespace WCLX
 
         public bool OperationActive { get; protected set; }
         public wclOBEXParamsx Params { get { return FParams; } }
+
+        /// <summary>
+        /// Set by a Terminate that stops the running operation after its current packet.
+        /// </summary>
+        protected bool FTerminated;
+
+        /// <summary>
+        /// Opens a session with the device named by BluetoothParams when it offers Service;
+        /// returns the result that Connect carries.
+        /// </summary>
+        protected int OpenSession(Guid Service)
+        {
+            if (Active)
+                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
+            int Result = ReachDevice(Service);
+            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
+            return Result;
+        }
+
+        /// <summary>
+        /// Ends the session; fails the call when none is open.
+        /// </summary>
+        protected void CloseSession()
+        {
+            if (!Active)
+                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
+            Active = Connected = false;
+            Device = null;
+        }
+
+        /// <summary>
+        /// Fails the call when no session is open or an operation runs.
+        /// </summary>
+        protected void CheckIdle()
+        {
+            if (!Connected)
+                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
+            if (OperationActive)
+                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+        }
+
+        /// <summary>
+        /// Moves Size bytes a packet (Params.PacketSize) at a time, reporting Progress after each;
+        /// returns success, or cancelled when Terminate stopped it.
+        /// </summary>
+        protected int Transfer(int Size, Action<int, int> Progress)
+        {
+            int Packet = Math.Max(1, (int)(ushort)Params.PacketSize);
+            int Position = 0;
+            do
+            {
+                Position = Math.Min(Size, Position + Packet);
+                Progress(Position, Size);
+            }
+            while (Position < Size && !FTerminated);
+            return FTerminated ? Air.WCL_ERROR_OBEX_SESSION_CANCELLED : Air.WCL_ERROR_SUCCESS;
+        }
+
+        /// <summary>
+        /// Stops the running operation after its current packet; it completes as cancelled.
+        /// </summary>
+        protected void TerminateOperation()
+        {
+            if (!OperationActive)
+                Air.Fail(Air.WCL_ERROR_NO_ACTIVE_OPERATION);
+            FTerminated = true;
+        }
     }
 }

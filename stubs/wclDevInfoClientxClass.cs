@@ -18,10 +18,7 @@ namespace WCLX
         [DispId(0xc9)]
         public virtual void Open()
         {
-            if (Active)
-                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
-            int Result = ReachDevice(IrMCSync);
-            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
+            int Result = OpenSession(IrMCSync);
             Raise<IwclDevInfoClientxEvents>(s => s.Connect(Result));
         }
         /// <summary>
@@ -30,10 +27,7 @@ namespace WCLX
         [DispId(0xca)]
         public virtual void Get()
         {
-            if (!Connected)
-                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
-            if (OperationActive)
-                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+            CheckIdle();
             OperationActive = true;
             Raise<IwclDevInfoClientxEvents>(s => s.Started(wclOBEXOperationx.ooGet));
             var Values = Air.Values(Path.Combine(Device, "device.txt"));
@@ -51,10 +45,7 @@ namespace WCLX
         [DispId(0xd3)]
         public virtual void Close()
         {
-            if (!Active)
-                return;
-            Active = Connected = false;
-            Device = null;
+            CloseSession();
             Raise<IwclDevInfoClientxEvents>(s => s.Disconnect());
         }
 

@@ -21,7 +21,6 @@ namespace WCLX
         /// The current folder of the session: files/ of the device or a folder under it.
         /// </summary>
         private string FFolder;
-        private bool FTerminated;
 
         private string Root
         {
@@ -34,17 +33,12 @@ namespace WCLX
         [DispId(0xc9)]
         public virtual void Terminate()
         {
-            if (!OperationActive)
-                Air.Fail(Air.WCL_ERROR_NO_ACTIVE_OPERATION);
-            FTerminated = true;
+            TerminateOperation();
         }
         [DispId(0xca)]
         public virtual void Close()
         {
-            if (!Active)
-                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
-            Active = Connected = false;
-            Device = null;
+            CloseSession();
             Raise<IwclFTPClientxEvents>(s => s.Disconnect());
         }
         /// <summary>
@@ -54,24 +48,10 @@ namespace WCLX
         [DispId(0xcb)]
         public virtual void Open()
         {
-            if (Active)
-                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
-            int Result = ReachDevice(FileTransfer);
-            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
+            int Result = OpenSession(FileTransfer);
             if (Active)
                 FFolder = Root;
             Raise<IwclFTPClientxEvents>(s => s.Connect(Result));
-        }
-
-        /// <summary>
-        /// Fails the call when no session is open or an operation runs.
-        /// </summary>
-        private void CheckIdle()
-        {
-            if (!Connected)
-                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
-            if (OperationActive)
-                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
         }
 
         /// <summary>
@@ -108,21 +88,9 @@ namespace WCLX
             Raise<IwclFTPClientxEvents>(s => s.Complete(Result, Operation));
         }
 
-        /// <summary>
-        /// Moves Size bytes a packet (Params.PacketSize) at a time, raising Progress after each;
-        /// returns success, or cancelled when Terminate stopped it.
-        /// </summary>
         private int Transfer(int Size)
         {
-            int Packet = Math.Max(1, (int)(ushort)Params.PacketSize);
-            int Position = 0;
-            do
-            {
-                Position = Math.Min(Size, Position + Packet);
-                Raise<IwclFTPClientxEvents>(s => s.Progress(Position, Size));
-            }
-            while (Position < Size && !FTerminated);
-            return FTerminated ? Air.WCL_ERROR_OBEX_SESSION_CANCELLED : Air.WCL_ERROR_SUCCESS;
+            return Transfer(Size, (Position, Total) => Raise<IwclFTPClientxEvents>(s => s.Progress(Position, Total)));
         }
 
         /// <summary>

@@ -15,7 +15,6 @@ namespace WCLX
     public class wclIrMCSyncClientxClass : StandInOBEXClient, IwclIrMCSyncClientx, wclIrMCSyncClientx, IwclIrMCSyncClientxEvents_Event
     {
         private static readonly Guid IrMCSync = new Guid("00001104-0000-1000-8000-00805F9B34FB");
-        private bool FTerminated;
 
         /// <summary>
         /// Opens a session with the device's IrMC objects and raises Connect with the result.
@@ -23,10 +22,7 @@ namespace WCLX
         [DispId(0xc9)]
         public virtual void Open()
         {
-            if (Active)
-                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
-            int Result = ReachDevice(IrMCSync);
-            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
+            int Result = OpenSession(IrMCSync);
             Raise<IwclIrMCSyncClientxEvents>(s => s.Connect(Result));
         }
 
@@ -36,10 +32,7 @@ namespace WCLX
         /// </summary>
         private string ObjectPath(wclIrMCSyncObjectx AObject)
         {
-            if (!Connected)
-                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
-            if (OperationActive)
-                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+            CheckIdle();
             if (AObject != wclIrMCSyncObjectx.soCalendar && AObject != wclIrMCSyncObjectx.soPhoneBook)
                 Air.Fail(Air.WCL_ERROR_INVALID_IRMC_OBJECT);
             return Path.Combine(Device, AObject == wclIrMCSyncObjectx.soCalendar ? "calendar.vcs" : "phonebook.vcf");
@@ -66,21 +59,9 @@ namespace WCLX
             Raise<IwclIrMCSyncClientxEvents>(s => s.Complete(Result, Operation));
         }
 
-        /// <summary>
-        /// Moves Size bytes a packet (Params.PacketSize) at a time, raising Progress after each;
-        /// returns success, or cancelled when Terminate stopped it.
-        /// </summary>
         private int Transfer(int Size)
         {
-            int Packet = Math.Max(1, (int)(ushort)Params.PacketSize);
-            int Position = 0;
-            do
-            {
-                Position = Math.Min(Size, Position + Packet);
-                Raise<IwclIrMCSyncClientxEvents>(s => s.Progress(Position, Size));
-            }
-            while (Position < Size && !FTerminated);
-            return FTerminated ? Air.WCL_ERROR_OBEX_SESSION_CANCELLED : Air.WCL_ERROR_SUCCESS;
+            return Transfer(Size, (Position, Total) => Raise<IwclIrMCSyncClientxEvents>(s => s.Progress(Position, Total)));
         }
 
         /// <summary>
@@ -121,17 +102,12 @@ namespace WCLX
         [DispId(0xce)]
         public virtual void Terminate()
         {
-            if (!OperationActive)
-                Air.Fail(Air.WCL_ERROR_NO_ACTIVE_OPERATION);
-            FTerminated = true;
+            TerminateOperation();
         }
         [DispId(0xd6)]
         public virtual void Close()
         {
-            if (!Active)
-                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
-            Active = Connected = false;
-            Device = null;
+            CloseSession();
             Raise<IwclIrMCSyncClientxEvents>(s => s.Disconnect());
         }
 

@@ -21,11 +21,7 @@ namespace WCLX
         /// </summary>
         internal int Connect()
         {
-            if (Active)
-                Air.Fail(Air.WCL_ERROR_CONNECTION_ACTIVE);
-            int Result = ReachDevice(ObjectPush);
-            Active = Connected = Result == Air.WCL_ERROR_SUCCESS;
-            return Result;
+            return OpenSession(ObjectPush);
         }
 
         /// <summary>
@@ -43,12 +39,7 @@ namespace WCLX
                     Abort.WaitOne(ConnectTimeOut);
                     return Air.WCL_ERROR_TIMEOUT;
             }
-            int Position = 0;
-            do
-            {
-                Position = Math.Min(Position + Params.PacketSize, Data.Length);
-                Progress(Position, Data.Length);
-            } while (Position < Data.Length);
+            Transfer(Data.Length, Progress);
             Directory.CreateDirectory(Path.Combine(Device, "inbox"));
             File.WriteAllBytes(Path.Combine(Device, "inbox", ObjectName), Data);
             return Air.WCL_ERROR_SUCCESS;
@@ -65,10 +56,7 @@ namespace WCLX
         [DispId(0xca)]
         public virtual void Close()
         {
-            if (!Active)
-                return;
-            Active = Connected = false;
-            Device = null;
+            CloseSession();
             Raise<IwclOPPClientxEvents>(s => s.Disconnect());
         }
         [DispId(0xcb)]
@@ -84,10 +72,7 @@ namespace WCLX
         [DispId(0xd7)]
         public virtual void Put([In, MarshalAs(UnmanagedType.BStr)] string ObjectName, [In] ref Array ObjectData)
         {
-            if (!Connected)
-                Air.Fail(Air.WCL_ERROR_NOT_CONNECTED);
-            if (OperationActive)
-                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+            CheckIdle();
             OperationActive = true;
             Raise<IwclOPPClientxEvents>(s => s.Started(wclOBEXOperationx.ooPut));
             int Result = Push(ObjectName, (byte[])ObjectData, (Position, Size) => Raise<IwclOPPClientxEvents>(s => s.Progress(Position, Size)), new ManualResetEvent(false));
