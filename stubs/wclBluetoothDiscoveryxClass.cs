@@ -16,12 +16,8 @@ namespace WCLX
         internal const int InquiryTime = 300;
 
         private readonly ManualResetEvent FTerminated = new ManualResetEvent(false);
-        private Thread FInquiry;
 
-        public bool Discovering
-        {
-            get { return FInquiry != null && FInquiry.IsAlive; }
-        }
+        public bool Discovering { get; private set; }
 
         public wclBluetoothRadiosx EnumRadios()
         {
@@ -53,15 +49,17 @@ namespace WCLX
             if (Discovering)
                 Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
             FTerminated.Reset();
+            Discovering = true;
             Raise<IwclBluetoothDiscoveryxEvents>(s => s.DiscoveryStarted(Radio));
-            FInquiry = new Thread(() =>
+            Thread Inquiry = new Thread(() =>
             {
                 FTerminated.WaitOne(InquiryTime);
                 wclBluetoothDevicesx Devices = DevicesInRange();
+                Discovering = false;
                 Raise<IwclBluetoothDiscoveryxEvents>(s => s.DiscoveryComplete(Radio, Devices));
             });
-            FInquiry.IsBackground = true;
-            FInquiry.Start();
+            Inquiry.IsBackground = true;
+            Inquiry.Start();
         }
 
         public void Terminate()

@@ -15,7 +15,6 @@ namespace WCLX
     public class wclIrDADiscoveryxClass : StandInEventSource, IwclIrDADiscoveryx, wclIrDADiscoveryx, IwclIrDADiscoveryxEvents_Event
     {
         private readonly ManualResetEvent FTerminated = new ManualResetEvent(false);
-        private Thread FInquiry;
 
         /// <summary>
         /// The file irda/&lt;address&gt;.txt of the IrDA device with this address, or null when no
@@ -39,8 +38,9 @@ namespace WCLX
             if (Discovering)
                 Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
             FTerminated.Reset();
+            Discovering = true;
             Raise<IwclIrDADiscoveryxEvents>(s => s.DiscoveryStarted());
-            FInquiry = new Thread(() =>
+            Thread Inquiry = new Thread(() =>
             {
                 FTerminated.WaitOne(wclBluetoothDiscoveryxClass.InquiryTime);
                 wclIrDADevicesxClass Devices = new wclIrDADevicesxClass();
@@ -57,10 +57,11 @@ namespace WCLX
                             Hints = unchecked((short)ushort.Parse(Air.Value(Values, "Hints", "0"), NumberStyles.HexNumber))
                         });
                     }
+                Discovering = false;
                 Raise<IwclIrDADiscoveryxEvents>(s => s.DiscoveryComplete(Devices));
             });
-            FInquiry.IsBackground = true;
-            FInquiry.Start();
+            Inquiry.IsBackground = true;
+            Inquiry.Start();
         }
         [DispId(0xca)]
         public virtual void Terminate()
@@ -68,10 +69,7 @@ namespace WCLX
             FTerminated.Set();
         }
 
-        public bool Discovering
-        {
-            get { return FInquiry != null && FInquiry.IsAlive; }
-        }
+        public bool Discovering { get; private set; }
 
         private IwclIrDADiscoveryxEvents_EventProvider FProvider;
         private IwclIrDADiscoveryxEvents_EventProvider Provider

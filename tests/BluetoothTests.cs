@@ -110,7 +110,6 @@ namespace tests
             Assert.Equal(2, Complete.Devices.Count);
             Assert.Equal(PhoneA, Complete.Devices[0].Address);
             Assert.Equal(PhoneB, Complete.Devices[1].Address);
-            Thread.Sleep(100);
             Assert.False(Discovery.Discovering);
         }
 
