@@ -108,7 +108,10 @@ namespace welveRo
 			};
 			sender.GetFile += delegate(object s, wclSpamGetFileEventArgs e)
 			{
-				e.FileName = toSend.Dequeue().Path;
+				// The queue refills on its own timer, so it may have held nothing when the device
+				// was accepted.
+				if (toSend.Count > 0)
+					e.FileName = toSend.Dequeue().Path;
 				e.More = toSend.Count > 0;
 			};
 			sender.FileSendComplete += delegate(object s, wclSpamFileSendCompleteEventArgs e)
