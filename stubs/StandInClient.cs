@@ -73,6 +73,11 @@ namespace WCLX
     {
         private readonly wclOBEXParamsxClass FParams = new wclOBEXParamsxClass();
 
+        /// <summary>
+        /// The IrMC Sync service class: IrMC objects, and the device information read over it.
+        /// </summary>
+        protected static readonly Guid IrMCSync = new Guid("00001104-0000-1000-8000-00805F9B34FB");
+
         public bool OperationActive { get; protected set; }
         public wclOBEXParamsx Params { get { return FParams; } }
 

@@ -97,10 +97,9 @@ namespace WCLX
                     return Transports;
                 if (Air.Radios().Any())
                     Transports.Transports.Add(wclTransportx.trBluetooth);
-                string IrDA = Air.Path("irda");
-                if (IrDA != null && Directory.Exists(IrDA) && Directory.GetFiles(IrDA, "*.txt").Any())
+                if (wclIrDADiscoveryxClass.DeviceFiles().Any())
                     Transports.Transports.Add(wclTransportx.trIrDA);
-                if (Air.Lines(Air.Path("serial.txt")).Any())
+                if (wclSerialPortMonitorxClass.Ports().Any())
                     Transports.Transports.Add(wclTransportx.trSerial);
                 if (File.Exists(Air.Path("activesync.txt")))
                     Transports.Transports.Add(wclTransportx.trActiveSync);

@@ -10,11 +10,6 @@ namespace WCLX
     [Guid("E1120FA4-6903-44FB-84D7-8BF1C4A9377C"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("WCLX.IwclDevInfoClientxEvents\0\0")]
     public class wclDevInfoClientxClass : StandInOBEXClient, IwclDevInfoClientx, wclDevInfoClientx, IwclDevInfoClientxEvents_Event
     {
-        /// <summary>
-        /// The device information is read over the IrMC Sync service, the one that serves it.
-        /// </summary>
-        private static readonly Guid IrMCSync = new Guid("00001104-0000-1000-8000-00805F9B34FB");
-
         [DispId(0xc9)]
         public virtual void Open()
         {

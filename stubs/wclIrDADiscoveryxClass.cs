@@ -28,6 +28,16 @@ namespace WCLX
         }
 
         /// <summary>
+        /// The files of the IrDA devices in range, irda/&lt;address&gt;.txt, in name order.
+        /// </summary>
+        internal static string[] DeviceFiles()
+        {
+            string Folder = Air.Path("irda");
+            return Folder != null && Directory.Exists(Folder)
+                ? Directory.GetFiles(Folder, "*.txt").OrderBy(f => f, StringComparer.Ordinal).ToArray() : new string[0];
+        }
+
+        /// <summary>
         /// Raises DiscoveryStarted, then listens on its own thread and raises DiscoveryComplete
         /// with the IrDA devices in range: a file irda/&lt;address&gt;.txt each, with its Name,
         /// CharSet and Hints (hex).
@@ -44,9 +54,7 @@ namespace WCLX
             {
                 FTerminated.WaitOne(wclBluetoothDiscoveryxClass.InquiryTime);
                 wclIrDADevicesxClass Devices = new wclIrDADevicesxClass();
-                string Folder = Air.Path("irda");
-                if (Folder != null && Directory.Exists(Folder))
-                    foreach (string FileName in Directory.GetFiles(Folder, "*.txt").OrderBy(f => f, StringComparer.Ordinal))
+                foreach (string FileName in DeviceFiles())
                     {
                         Dictionary<string, List<string>> Values = Air.Values(FileName);
                         Devices.Add(new wclIrDADevicexClass

@@ -14,8 +14,6 @@ namespace WCLX
     [ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComSourceInterfaces("WCLX.IwclIrMCSyncClientxEvents\0\0"), Guid("2FD089EA-1EA4-4600-8F7A-3AE959D4D7F8")]
     public class wclIrMCSyncClientxClass : StandInOBEXClient, IwclIrMCSyncClientx, wclIrMCSyncClientx, IwclIrMCSyncClientxEvents_Event
     {
-        private static readonly Guid IrMCSync = new Guid("00001104-0000-1000-8000-00805F9B34FB");
-
         /// <summary>
         /// Opens a session with the device's IrMC objects and raises Connect with the result.
         /// </summary>
