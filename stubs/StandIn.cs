@@ -1,4 +1,4 @@
-// Stand-in for the native WCLX server (shared/STANDIN.md): the server and its hardware can't be
+// Stand-in for the native WCLX server (README.md, "The air"): the server and its hardware can't be
 // had here, so its coclasses are managed classes that do its work against a simulated
 // neighbourhood, the "air": the folder named by the environment variable WCLX_AIR.
 namespace WCLX
@@ -245,20 +245,36 @@ namespace WCLX
         }
 
         /// <summary>
+        /// Guards radios.txt, so that a read and a write of it in this process never meet.
+        /// </summary>
+        private static readonly object RadiosFile = new object();
+
+        /// <summary>
         /// The local radios of radios.txt, a line each: API, address, connectable and
-        /// discoverable (yes or no), then the name.
+        /// discoverable (yes or no, yes when left out), then the name.
         /// </summary>
         internal static List<string[]> Radios()
         {
-            return Lines(Path("radios.txt")).Select(l => l.Split(new[] { ' ', '\t' }, 5, StringSplitOptions.RemoveEmptyEntries)).ToList();
+            lock (RadiosFile)
+                return Lines(Path("radios.txt")).Select(l => l.Split(new[] { ' ', '\t' }, 5, StringSplitOptions.RemoveEmptyEntries))
+                    .Select(r => r.Concat(new[] { "", "yes", "yes", "" }.Skip(r.Length - 1)).ToArray()).ToList();
         }
 
         /// <summary>
-        /// Writes the radios back to radios.txt, so a later enumeration sees what was set.
+        /// Writes one value of the radio with this address back to its line of radios.txt, so a
+        /// later read sees what was set.
         /// </summary>
-        internal static void WriteRadios(List<string[]> Radios)
+        internal static void WriteRadio(string Address, int Index, string Value)
         {
-            File.WriteAllLines(Path("radios.txt"), Radios.Select(r => string.Join(" ", r)));
+            lock (RadiosFile)
+            {
+                List<string[]> All = Radios();
+                string[] Line = All.Find(r => r[1] == Address);
+                if (Line == null)
+                    return;
+                Line[Index] = Value;
+                File.WriteAllLines(Path("radios.txt"), All.Select(r => string.Join(" ", r)));
+            }
         }
 
         /// <summary>

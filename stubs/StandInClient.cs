@@ -122,6 +122,35 @@ namespace WCLX
         }
 
         /// <summary>
+        /// Raise the events of an operation on the coclass's own event interface.
+        /// </summary>
+        protected abstract void RaiseStarted(wclOBEXOperationx Operation);
+        protected abstract void RaiseProgress(int Position, int Size);
+        protected abstract void RaiseComplete(int Result, wclOBEXOperationx Operation);
+
+        /// <summary>
+        /// Runs Work as an operation: Started, then Work, which raises Progress and returns the
+        /// result, then Complete with it. The operation is over when Work returns or throws.
+        /// </summary>
+        protected void Run(wclOBEXOperationx Operation, Func<int> Work)
+        {
+            CheckIdle();
+            OperationActive = true;
+            FTerminated = false;
+            int Result;
+            try
+            {
+                RaiseStarted(Operation);
+                Result = Work();
+            }
+            finally
+            {
+                OperationActive = false;
+            }
+            RaiseComplete(Result, Operation);
+        }
+
+        /// <summary>
         /// Moves Size bytes a packet (Params.PacketSize) at a time, reporting Progress after each;
         /// returns success, or cancelled when Terminate stopped it.
         /// </summary>
@@ -136,6 +165,11 @@ namespace WCLX
             }
             while (Position < Size && !FTerminated);
             return FTerminated ? Air.WCL_ERROR_OBEX_SESSION_CANCELLED : Air.WCL_ERROR_SUCCESS;
+        }
+
+        protected int Transfer(int Size)
+        {
+            return Transfer(Size, RaiseProgress);
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace WCLX
 
         private static string RadiosNow()
         {
-            return string.Join("\n", Air.Lines(Air.Path("radios.txt")));
+            return string.Join("\n", Air.Radios().Select(r => string.Join(" ", r)));
         }
 
         public void Load()

@@ -4,74 +4,71 @@ namespace WCLX
     using System;
     using System.Runtime.InteropServices;
 
+    /// <summary>
+    /// Each value is read from the radio's line when it is asked for, and a set writes back only
+    /// its own value, so several objects over one radio see each other's changes.
+    /// </summary>
     [Guid("8E2D6A17-F3C0-4B59-A7E4-1C95B0D63F28"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
     public class wclBluetoothRadioxClass : IwclBluetoothRadiox, wclBluetoothRadiox
     {
-        private wclBluetoothAPIx FAPI;
-        private bool FConnectable = true;
-        private bool FDiscoverable = true;
-        private string FName = "";
-
-        public string Address { get; internal set; } = "";
-
         /// <summary>
-        /// A radio made from a line of radios.txt: API, address, connectable, discoverable, name.
+        /// The radio's line as last read: API, address, connectable, discoverable, name. It
+        /// answers while the air holds no line with the radio's address.
         /// </summary>
-        internal static wclBluetoothRadioxClass FromAir(string[] Line)
+        private string[] FLine = { default(wclBluetoothAPIx).ToString(), "", "yes", "yes", "" };
+
+        public string Address
         {
-            wclBluetoothRadioxClass Radio = new wclBluetoothRadioxClass();
-            Radio.FAPI = (wclBluetoothAPIx)Enum.Parse(typeof(wclBluetoothAPIx), Line[0], true);
-            Radio.Address = Line[1];
-            Radio.FConnectable = Line.Length < 3 || Line[2] == "yes";
-            Radio.FDiscoverable = Line.Length < 4 || Line[3] == "yes";
-            Radio.FName = Line.Length < 5 ? "" : Line[4];
-            return Radio;
+            get { return FLine[1]; }
         }
 
         /// <summary>
-        /// Writes the radio's settings back to its line of radios.txt, when the air holds it.
+        /// The radio of a line of radios.txt.
         /// </summary>
-        private void WriteBack()
+        internal static wclBluetoothRadioxClass FromAir(string[] Line)
         {
-            var Radios = Air.Radios();
-            int Index = Radios.FindIndex(r => r.Length > 1 && r[1] == Address);
-            if (Index < 0)
-                return;
-            Radios[Index] = new[] { FAPI.ToString(), Address, FConnectable ? "yes" : "no", FDiscoverable ? "yes" : "no", FName };
-            Air.WriteRadios(Radios);
+            return new wclBluetoothRadioxClass { FLine = Line };
+        }
+
+        private string Read(int Index)
+        {
+            FLine = Air.Radios().Find(r => r[1] == Address) ?? FLine;
+            return FLine[Index];
+        }
+
+        private void Write(int Index, string Value)
+        {
+            FLine[Index] = Value;
+            Air.WriteRadio(Address, Index, Value);
         }
 
         public wclBluetoothAPIx API
         {
-            get { return FAPI; }
-            set { FAPI = value; WriteBack(); }
+            get { return (wclBluetoothAPIx)Enum.Parse(typeof(wclBluetoothAPIx), Read(0), true); }
+            set { Write(0, value.ToString()); }
         }
 
         public bool Connectable
         {
-            get { return FConnectable; }
-            set { FConnectable = value; WriteBack(); }
+            get { return Read(2) == "yes"; }
+            set { Write(2, value ? "yes" : "no"); }
         }
 
         public bool Discoverable
         {
-            get { return FDiscoverable; }
-            set { FDiscoverable = value; WriteBack(); }
+            get { return Read(3) == "yes"; }
+            set { Write(3, value ? "yes" : "no"); }
         }
 
         public string Name
         {
-            get { return FName; }
-            set { FName = value; WriteBack(); }
+            get { return Read(4); }
+            set { Write(4, value); }
         }
 
         public void Assign_(wclBluetoothRadiox Radio)
         {
-            Address = Radio.Address;
-            FAPI = Radio.API;
-            FConnectable = Radio.Connectable;
-            FDiscoverable = Radio.Discoverable;
-            FName = Radio.Name;
+            FLine = new[] { Radio.API.ToString(), Radio.Address, Radio.Connectable ? "yes" : "no", Radio.Discoverable ? "yes" : "no", Radio.Name };
         }
     }
 }

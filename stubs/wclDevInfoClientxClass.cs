@@ -17,25 +17,31 @@ namespace WCLX
             Raise<IwclDevInfoClientxEvents>(s => s.Connect(Result));
         }
         /// <summary>
-        /// Reads the IMEI, Manufacturer and Model lines of the device's device.txt.
+        /// Reads the IMEI, Manufacturer and Model lines of the device's device.txt, their
+        /// characters moved as the data of the operation, and raises GetComplete with them (empty
+        /// when it fails).
         /// </summary>
         [DispId(0xca)]
         public virtual void Get()
         {
-            CheckIdle();
-            OperationActive = true;
-            Raise<IwclDevInfoClientxEvents>(s => s.Started(wclOBEXOperationx.ooGet));
-            var Values = Air.Values(Path.Combine(Device, "device.txt"));
-            OperationActive = false;
-            Raise<IwclDevInfoClientxEvents>(s => s.GetComplete(Air.WCL_ERROR_SUCCESS, Air.Value(Values, "IMEI"), Air.Value(Values, "Manufacturer"), Air.Value(Values, "Model")));
+            Run(wclOBEXOperationx.ooGet, () =>
+            {
+                var Values = Air.Values(Path.Combine(Device, "device.txt"));
+                string[] Info = { Air.Value(Values, "IMEI"), Air.Value(Values, "Manufacturer"), Air.Value(Values, "Model") };
+                int Result = Transfer(string.Concat(Info).Length);
+                if (Result != Air.WCL_ERROR_SUCCESS)
+                    Info = new[] { "", "", "" };
+                Raise<IwclDevInfoClientxEvents>(s => s.GetComplete(Result, Info[0], Info[1], Info[2]));
+                return Result;
+            });
         }
         /// <summary>
-        /// Ends the session.
+        /// Stops the running operation after its current packet; it completes as cancelled.
         /// </summary>
         [DispId(0xcb)]
         public virtual void Terminate()
         {
-            Close();
+            TerminateOperation();
         }
         [DispId(0xd3)]
         public virtual void Close()
@@ -45,6 +51,14 @@ namespace WCLX
         }
 
         public bool Autodetect { get; set; }
+
+        protected override void RaiseStarted(wclOBEXOperationx Operation) { Raise<IwclDevInfoClientxEvents>(s => s.Started(Operation)); }
+        protected override void RaiseProgress(int Position, int Size) { Raise<IwclDevInfoClientxEvents>(s => s.Progress(Position, Size)); }
+
+        /// <summary>
+        /// The device information has no Complete event: GetComplete carries the result.
+        /// </summary>
+        protected override void RaiseComplete(int Result, wclOBEXOperationx Operation) { }
 
         private IwclDevInfoClientxEvents_EventProvider FProvider;
         private IwclDevInfoClientxEvents_EventProvider Provider

@@ -66,32 +66,9 @@ namespace WCLX
             return Path.Combine(FFolder, ObjectName);
         }
 
-        /// <summary>
-        /// Runs Work as an operation: Started, then Work, which raises Progress and returns the
-        /// result, then Complete with it.
-        /// </summary>
-        private void Run(wclOBEXOperationx Operation, Func<int> Work)
-        {
-            CheckIdle();
-            OperationActive = true;
-            FTerminated = false;
-            int Result;
-            try
-            {
-                Raise<IwclFTPClientxEvents>(s => s.Started(Operation));
-                Result = Work();
-            }
-            finally
-            {
-                OperationActive = false;
-            }
-            Raise<IwclFTPClientxEvents>(s => s.Complete(Result, Operation));
-        }
-
-        private int Transfer(int Size)
-        {
-            return Transfer(Size, (Position, Total) => Raise<IwclFTPClientxEvents>(s => s.Progress(Position, Total)));
-        }
+        protected override void RaiseStarted(wclOBEXOperationx Operation) { Raise<IwclFTPClientxEvents>(s => s.Started(Operation)); }
+        protected override void RaiseProgress(int Position, int Size) { Raise<IwclFTPClientxEvents>(s => s.Progress(Position, Size)); }
+        protected override void RaiseComplete(int Result, wclOBEXOperationx Operation) { Raise<IwclFTPClientxEvents>(s => s.Complete(Result, Operation)); }
 
         /// <summary>
         /// Makes a change to the object Target in the device's files; a change to a read-only

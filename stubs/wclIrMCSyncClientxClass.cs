@@ -36,31 +36,9 @@ namespace WCLX
             return Path.Combine(Device, AObject == wclIrMCSyncObjectx.soCalendar ? "calendar.vcs" : "phonebook.vcf");
         }
 
-        /// <summary>
-        /// Runs Work as an operation: Started, then Work, which raises Progress and returns the
-        /// result, then Complete with it.
-        /// </summary>
-        private void Run(wclOBEXOperationx Operation, Func<int> Work)
-        {
-            OperationActive = true;
-            FTerminated = false;
-            int Result;
-            try
-            {
-                Raise<IwclIrMCSyncClientxEvents>(s => s.Started(Operation));
-                Result = Work();
-            }
-            finally
-            {
-                OperationActive = false;
-            }
-            Raise<IwclIrMCSyncClientxEvents>(s => s.Complete(Result, Operation));
-        }
-
-        private int Transfer(int Size)
-        {
-            return Transfer(Size, (Position, Total) => Raise<IwclIrMCSyncClientxEvents>(s => s.Progress(Position, Total)));
-        }
+        protected override void RaiseStarted(wclOBEXOperationx Operation) { Raise<IwclIrMCSyncClientxEvents>(s => s.Started(Operation)); }
+        protected override void RaiseProgress(int Position, int Size) { Raise<IwclIrMCSyncClientxEvents>(s => s.Progress(Position, Size)); }
+        protected override void RaiseComplete(int Result, wclOBEXOperationx Operation) { Raise<IwclIrMCSyncClientxEvents>(s => s.Complete(Result, Operation)); }
 
         /// <summary>
         /// AObject selects soCalendar (0) or soPhoneBook (1); the enum's integer value is what

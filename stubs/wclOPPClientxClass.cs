@@ -26,8 +26,9 @@ namespace WCLX
 
         /// <summary>
         /// Pushes an object as the device's user answers it (the Answer line of its device.txt):
-        /// accept lands it in the device's inbox packet by packet, decline rejects it, ignore leaves
-        /// the pusher waiting until ConnectTimeOut has passed or Abort is set.
+        /// accept lands it in the device's inbox packet by packet, unless Terminate stops it,
+        /// decline rejects it, ignore leaves the pusher waiting until ConnectTimeOut has passed or
+        /// Abort is set.
         /// </summary>
         internal int Push(string ObjectName, byte[] Data, Action<int, int> Progress, WaitHandle Abort)
         {
@@ -39,19 +40,21 @@ namespace WCLX
                     Abort.WaitOne(ConnectTimeOut);
                     return Air.WCL_ERROR_TIMEOUT;
             }
-            Transfer(Data.Length, Progress);
+            int Result = Transfer(Data.Length, Progress);
+            if (Result != Air.WCL_ERROR_SUCCESS)
+                return Result;
             Directory.CreateDirectory(Path.Combine(Device, "inbox"));
             File.WriteAllBytes(Path.Combine(Device, "inbox", ObjectName), Data);
             return Air.WCL_ERROR_SUCCESS;
         }
 
         /// <summary>
-        /// Ends the session.
+        /// Stops the running operation after its current packet; it completes as cancelled.
         /// </summary>
         [DispId(0xc9)]
         public virtual void Terminate()
         {
-            Close();
+            TerminateOperation();
         }
         [DispId(0xca)]
         public virtual void Close()
@@ -72,13 +75,13 @@ namespace WCLX
         [DispId(0xd7)]
         public virtual void Put([In, MarshalAs(UnmanagedType.BStr)] string ObjectName, [In] ref Array ObjectData)
         {
-            CheckIdle();
-            OperationActive = true;
-            Raise<IwclOPPClientxEvents>(s => s.Started(wclOBEXOperationx.ooPut));
-            int Result = Push(ObjectName, (byte[])ObjectData, (Position, Size) => Raise<IwclOPPClientxEvents>(s => s.Progress(Position, Size)), new ManualResetEvent(false));
-            OperationActive = false;
-            Raise<IwclOPPClientxEvents>(s => s.Complete(Result, wclOBEXOperationx.ooPut));
+            byte[] Data = (byte[])ObjectData;
+            Run(wclOBEXOperationx.ooPut, () => Push(ObjectName, Data, RaiseProgress, new ManualResetEvent(false)));
         }
+
+        protected override void RaiseStarted(wclOBEXOperationx Operation) { Raise<IwclOPPClientxEvents>(s => s.Started(Operation)); }
+        protected override void RaiseProgress(int Position, int Size) { Raise<IwclOPPClientxEvents>(s => s.Progress(Position, Size)); }
+        protected override void RaiseComplete(int Result, wclOBEXOperationx Operation) { Raise<IwclOPPClientxEvents>(s => s.Complete(Result, Operation)); }
 
         private IwclOPPClientxEvents_EventProvider FProvider;
         private IwclOPPClientxEvents_EventProvider Provider

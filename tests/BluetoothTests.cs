@@ -85,12 +85,13 @@ namespace tests
             Assert.Equal("00:10:60:AA:BB:CC", Radio.Address);
             Assert.Equal(wclBluetoothAPI.baMicrosoft, Radio.API);
             Assert.Equal("Campaign PC", Radio.Name);
-            Radio.Name = "Shop window";
-            Radio.Discoverable = false;
             wclBluetoothRadio Again = Discovery.EnumRadios()[0];
+            Radio.Name = "Shop window";
+            Again.Discoverable = false;
             Assert.Equal("Shop window", Again.Name);
-            Assert.False(Again.Discoverable);
-            Assert.True(Again.Connectable);
+            Assert.False(Radio.Discoverable);
+            Assert.True(Discovery.EnumRadios()[0].Connectable);
+            Assert.Equal("Shop window", Discovery.EnumRadios()[0].Name);
         }
 
         [Fact]

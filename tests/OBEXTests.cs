@@ -93,12 +93,13 @@ namespace tests
         public void MissingObjectsCompleteWithFileNotFound()
         {
             wclFTPClient Client = OpenFTP();
+            Client.GetComplete += (s, e) => Events.Add("GetComplete " + e.Result.ToString("X") + " " + e.Object.Length);
             Events.Clear();
             Client.Get("missing.txt");
             Client.Delete("missing.txt");
             Client.SetPath("Missing");
             Client.SetPath("..");
-            Assert.Equal(new[] { "Started ooGet", "Complete ooGet 8000F033", "Started ooDelete", "Complete ooDelete 8000F033",
+            Assert.Equal(new[] { "Started ooGet", "GetComplete 8000F033 0", "Complete ooGet 8000F033", "Started ooDelete", "Complete ooDelete 8000F033",
                 "Started ooSetPath", "Complete ooSetPath 8000F033", "Started ooSetPath", "Complete ooSetPath 8000F033" }, Events);
             Client.Close();
 
@@ -116,15 +117,16 @@ namespace tests
             Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
             Client.BluetoothParams.Address = Phone;
             string Got = null;
-            Client.GetComplete += (s, e) => { e.Object.Position = 0; Got = new StreamReader(e.Object).ReadToEnd(); };
+            Client.GetComplete += (s, e) => { e.Object.Position = 0; Got = e.Result + " " + new StreamReader(e.Object).ReadToEnd(); };
             Client.Complete += (s, e) => Events.Add(e.Operation + " " + e.Result.ToString("X"));
             Client.Open();
             Client.Get(wclIrMCSyncObject.soCalendar);
-            Assert.Equal("BEGIN:VCALENDAR\nEND:VCALENDAR\n", Got);
+            Assert.Equal("0 BEGIN:VCALENDAR\nEND:VCALENDAR\n", Got);
             Client.Get(wclIrMCSyncObject.soPhoneBook);
+            Assert.Equal(0x8000F033u + " ", Got);
             Client.Put(wclIrMCSyncObject.soPhoneBook, new MemoryStream(Encoding.ASCII.GetBytes("BEGIN:VCARD\r\nEND:VCARD\r\n")));
             Client.Get(wclIrMCSyncObject.soPhoneBook);
-            Assert.Equal("BEGIN:VCARD\r\nEND:VCARD\r\n", Got);
+            Assert.Equal("0 BEGIN:VCARD\r\nEND:VCARD\r\n", Got);
             Assert.Equal(new[] { "ooGet 0", "ooGet 8000F033", "ooPut 0", "ooGet 0" }, Events);
             Client.Close();
         }

@@ -26,13 +26,18 @@ namespace tests
                 string Declines = Air.Device("00:12:47:10:20:02", "Name: Ben", "ClassOfDevice: 5A020C", "Answer: decline", Push);
                 string Ignores = Air.Device("00:1A:75:10:20:03", "Name: Carl", "ClassOfDevice: 5A0204", "Answer: ignore", Push);
                 string Headset = Air.Device("00:0A:D9:10:20:04", "Name: Headset", "ClassOfDevice: 200404", Push);
+                string Started = Environment.CurrentDirectory;
                 try
                 {
                     Assert.Equal(1, fmProgram.Main(new[] { Campaigns, "Spring" }));
-                    Assert.Equal(0, fmProgram.Main(new[] { Campaigns, "Spring", Advert, "--rounds", "2" }));
+                    Assert.Equal(0, fmProgram.Main(new[] { Campaigns, "Spring", Advert }));
+                    // A second run, with the folder and advert as a user types them in the air's folder.
+                    Environment.CurrentDirectory = Air.Path;
+                    Assert.Equal(0, fmProgram.Main(new[] { "campaigns", "Spring", "Welcome.txt", "--rounds", "2" }));
                 }
                 finally
                 {
+                    Environment.CurrentDirectory = Started;
                     if (FirstRun && Directory.Exists(Home))
                         Directory.Delete(Home, true);
                     if (FirstRun)
@@ -47,8 +52,8 @@ namespace tests
                 XmlDocument Stats = new XmlDocument();
                 Stats.Load(Path.Combine(Spring, "Spring.baf"));
                 Assert.Equal("1 2 2 4", string.Join(" ", new[] { "accepted", "nodecision", "declined", "totaldevices" }.Select(n => Stats.GetElementsByTagName(n)[0].InnerText)));
-                Assert.Equal(new[] { "Declined", "Missed", "Sent", "Declined", "Missed" },
-                    File.ReadLines(Path.Combine(Spring, "Activity.baf")).Select(l => l.Split('\t')[3]).ToArray());
+                Assert.Equal(new[] { "0 Declined", "1 Missed", "2 Sent", "3 Declined", "4 Missed", "5 Sent", "6 Declined", "7 Missed" },
+                    File.ReadLines(Path.Combine(Spring, "Activity.baf")).Select(l => l.Split('\t')[0] + " " + l.Split('\t')[3]).ToArray());
             }
         }
     }

@@ -65,6 +65,7 @@ namespace wclnet
             {
                 wclOBEXGetCompleteEventArgs e = new wclOBEXGetCompleteEventArgs();
                 e.Object = new System.IO.MemoryStream();
+                e.Result = ((uint)(Result));
                 // The array must hold bytes, or the cast throws InvalidCastException, and a null
                 // array throws on Length. After Write, the stream Position is at the end, so
                 // handlers must seek to 0 before reading.

@@ -54,6 +54,7 @@ namespace wclnet
             {
                 wclOBEXGetCompleteEventArgs e = new wclOBEXGetCompleteEventArgs();
                 e.Object = new System.IO.MemoryStream();
+                e.Result = ((uint)(Result));
                 // After Write, Position equals the stream length, so handlers must seek to 0
                 // before reading. The cast needs a byte array, and a null array throws on Length.
                 e.Object.Write((byte[])(AObject), 0, AObject.Length);

@@ -41,12 +41,12 @@ namespace welveRo
 					return 1;
 				}
 			}
-			if (adverts.Count == 0 || rounds < 1)
+			if (adverts.Count == 0)
 			{
 				Console.WriteLine(Usage);
 				return 1;
 			}
-			return Run(args[0].TrimEnd('\\', '/') + "\\", args[1], adverts, rounds);
+			return Run(Path.GetFullPath(args[0]).TrimEnd('\\', '/') + "\\", args[1], adverts, rounds);
 		}
 
 		private static int Run(string campaignsFolder, string campaignName, List<string> adverts, int rounds)
@@ -54,6 +54,7 @@ namespace welveRo
 			new fmShared(AppName);
 			new fmRegistry(AppName);
 			fmIO io = new fmIO(AppName, campaignsFolder, campaignName);
+			io.MigrateActivity(campaignName);
 			fmDeviceManager manager = new fmDeviceManager(BBVersion.WizardBravidor);
 
 			wclBluetoothDiscovery discovery = new wclBluetoothDiscovery();
