@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using wclnet;
 using Xunit;
 
 // The air is named by one environment variable for the whole process, so tests run one at a time.
@@ -13,6 +14,11 @@ namespace tests
     public sealed class AirFolder : IDisposable
     {
         public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "air-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>
+        /// The Service line of device.txt that lets a device take pushed objects.
+        /// </summary>
+        public const string ObjectPush = "Service: 00001105-0000-1000-8000-00805f9b34fb;9;OBEX Object Push;Push";
 
         public AirFolder()
         {
@@ -34,7 +40,7 @@ namespace tests
         /// <summary>
         /// Adds a local radio to radios.txt.
         /// </summary>
-        public void Radio(string API, string Address, string Name)
+        public void Radio(string API = "baMicrosoft", string Address = "00:10:60:AA:BB:CC", string Name = "Campaign PC")
         {
             File.AppendAllText(System.IO.Path.Combine(Path, "radios.txt"), API + " " + Address + " yes yes " + Name + "\n");
         }
@@ -45,6 +51,14 @@ namespace tests
         public string Device(string Address, params string[] Lines)
         {
             return System.IO.Path.GetDirectoryName(Write(System.IO.Path.Combine("bluetooth", Address, "device.txt"), Lines));
+        }
+
+        /// <summary>
+        /// The first radio of the air, as wclnet enumerates it.
+        /// </summary>
+        public static wclBluetoothRadio FirstRadio()
+        {
+            return new wclBluetoothDiscovery().EnumRadios()[0];
         }
 
         public void Dispose()

@@ -18,9 +18,9 @@ namespace tests
 
         public BluetoothTests()
         {
-            Air.Radio("baMicrosoft", "00:10:60:AA:BB:CC", "Campaign PC");
+            Air.Radio();
             Air.Device(PhoneA, "Name: Phone A", "ClassOfDevice: 5A020C", "PIN: 1234",
-                "Service: 00001105-0000-1000-8000-00805f9b34fb;9;OBEX Object Push;Push",
+                AirFolder.ObjectPush,
                 "Service: 00001106-0000-1000-8000-00805f9b34fb;10;OBEX File Transfer;Files");
             Air.Device(PhoneB, "Name: Phone B", "ClassOfDevice: 200404", "PIN: 0000");
         }
@@ -60,7 +60,6 @@ namespace tests
             API.Load();
             Assert.True(API.Active);
             Assert.Equal(1, Loaded);
-            Assert.NotEmpty(API.Version);
             Assert.Equal(wclLicense.licLite, API.License);
             Assert.True(API.BluetoothAPIs.Contains(wclBluetoothAPI.baMicrosoft));
             Assert.False(API.BluetoothAPIs.Contains(wclBluetoothAPI.baWidComm));

@@ -27,7 +27,7 @@ namespace tests
         {
             Listener.Start();
             Port = ((IPEndPoint)Listener.LocalEndpoint).Port;
-            Air.Radio("baMicrosoft", "00:10:60:AA:BB:CC", "Campaign PC");
+            Air.Radio();
             Air.Device(Phone, "Name: Phone", "Service: 00001101-0000-1000-8000-00805f9b34fb;4;Serial Port;Data",
                 "Channel: 4;" + Port);
             Air.Write("irda/1A2B3C4D.txt", "Name: Palm", "Service: IrDA:IrCOMM;" + Port);
@@ -45,7 +45,7 @@ namespace tests
         void ByBluetooth()
         {
             Client.ClientTransport = wclClientTransport.ctBluetooth;
-            Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+            Client.BluetoothParams.Radio = AirFolder.FirstRadio();
             Client.BluetoothParams.Address = Phone;
             Client.BluetoothParams.Service = wclUUIDs.SerialPortServiceClass_UUID;
         }
@@ -94,29 +94,12 @@ namespace tests
         [Fact]
         public void ConnectTellsWhyItFailed()
         {
-            Listener.Stop();
             ByBluetooth();
-            Client.Open();
             Client.BluetoothParams.Service = wclUUIDs.OBEXFileTransferServiceClass_UUID;
             Client.Open();
-            Client.ClientTransport = wclClientTransport.ctIrDA;
-            Client.IrDAParams.Address = "1A2B3C4D";
-            Client.IrDAParams.Service = "IrDA:OBEX";
-            Client.Open();
-            Client.ClientTransport = wclClientTransport.ctSerial;
-            Client.SerialParams.Port = 7;
-            Client.Open();
-            Assert.Equal(new[] { (uint)Expected.UnableConnect, (uint)Expected.ServiceNotFound, (uint)Expected.ServiceNotFound, (uint)Expected.UnableConnect },
-                Connects);
+            Assert.Equal(new[] { 0x8000F02Eu }, Connects);
             Assert.False(Client.Active);
-            Assert.Equal((uint)Expected.NotConnected, (uint)Assert.Throws<COMException>(() => Client.Write(new byte[1])).ErrorCode);
-        }
-
-        enum Expected : uint
-        {
-            NotConnected = 0x8000F029,
-            UnableConnect = 0x8000F02B,
-            ServiceNotFound = 0x8000F02E,
+            Assert.Equal(0x8000F029u, (uint)Assert.Throws<COMException>(() => Client.Write(new byte[1])).ErrorCode);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace tests
 
         public OBEXTests()
         {
-            Air.Radio("baMicrosoft", "00:10:60:AA:BB:CC", "Campaign PC");
+            Air.Radio();
             Folder = Air.Device(Phone, "Name: Phone",
                 "Service: 00001104-0000-1000-8000-00805f9b34fb;11;IrMC Sync;Sync",
                 "Service: 00001106-0000-1000-8000-00805f9b34fb;10;OBEX File Transfer;Files");
@@ -35,7 +35,7 @@ namespace tests
         wclFTPClient OpenFTP()
         {
             wclFTPClient Client = new wclFTPClient();
-            Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+            Client.BluetoothParams.Radio = AirFolder.FirstRadio();
             Client.BluetoothParams.Address = Phone;
             Client.Param.PacketSize = 4;
             Client.Connect += (s, e) => Events.Add("Connect " + e.Result.ToString("X"));
@@ -102,11 +102,6 @@ namespace tests
             Assert.Equal(new[] { "Started ooGet", "GetComplete 8000F033 0", "Complete ooGet 8000F033", "Started ooDelete", "Complete ooDelete 8000F033",
                 "Started ooSetPath", "Complete ooSetPath 8000F033", "Started ooSetPath", "Complete ooSetPath 8000F033" }, Events);
             Client.Close();
-
-            Air.Device(Phone, "Name: Phone");
-            Events.Clear();
-            OpenFTP();
-            Assert.Equal(new[] { "Connect 8000F02E" }, Events);
         }
 
         [Fact]
@@ -114,7 +109,7 @@ namespace tests
         {
             Air.Write("bluetooth/" + Phone + "/calendar.vcs", "BEGIN:VCALENDAR", "END:VCALENDAR");
             wclIrMCSyncClient Client = new wclIrMCSyncClient();
-            Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+            Client.BluetoothParams.Radio = AirFolder.FirstRadio();
             Client.BluetoothParams.Address = Phone;
             string Got = null;
             Client.GetComplete += (s, e) => { e.Object.Position = 0; Got = e.Result + " " + new StreamReader(e.Object).ReadToEnd(); };

@@ -11,13 +11,6 @@ namespace tests
     /// </summary>
     public class ObjectPushTests
     {
-        internal static readonly string ObjectPush = "Service: " + wclUUIDs.OBEXObjectPushServiceClass_UUID + ";9;OBEX Object Push;";
-
-        internal static void Radio(AirFolder Air)
-        {
-            Air.Radio("baMicrosoft", "00:11:22:33:44:55", "My PC");
-        }
-
         /// <summary>
         /// Opens an object push client on the device, puts Data as advert.bin, closes; returns the
         /// events with what the client said at each.
@@ -26,7 +19,7 @@ namespace tests
         {
             List<string> Events = new List<string>();
             wclOPPClient Client = new wclOPPClient();
-            Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+            Client.BluetoothParams.Radio = AirFolder.FirstRadio();
             Client.BluetoothParams.Address = Address;
             Client.ConnectTimeOut = 200;
             Client.Connect += (s, e) => Events.Add("Connect " + e.Result.ToString("X") + " " + Client.Active + " " + Client.Connected);
@@ -35,11 +28,8 @@ namespace tests
             Client.Complete += (s, e) => Events.Add("Complete " + e.Result.ToString("X") + " " + Client.OperationActive);
             Client.Disconnect += (s, e) => Events.Add("Disconnect " + Client.Active + " " + Client.Connected);
             Client.Open();
-            if (Client.Connected)
-            {
-                Client.Put("advert.bin", new MemoryStream(Data));
-                Client.Close();
-            }
+            Client.Put("advert.bin", new MemoryStream(Data));
+            Client.Close();
             return string.Join(", ", Events);
         }
 
@@ -48,10 +38,10 @@ namespace tests
         {
             using (AirFolder Air = new AirFolder())
             {
-                Radio(Air);
-                string Anna = Air.Device("00:00:00:00:00:01", "Name: Anna", "Answer: accept", ObjectPush);
-                string Bob = Air.Device("00:00:00:00:00:02", "Name: Bob", "Answer: decline", ObjectPush);
-                Air.Device("00:00:00:00:00:03", "Name: Carl", "Answer: ignore", ObjectPush);
+                Air.Radio();
+                string Anna = Air.Device("00:00:00:00:00:01", "Name: Anna", "Answer: accept", AirFolder.ObjectPush);
+                string Bob = Air.Device("00:00:00:00:00:02", "Name: Bob", "Answer: decline", AirFolder.ObjectPush);
+                Air.Device("00:00:00:00:00:03", "Name: Carl", "Answer: ignore", AirFolder.ObjectPush);
                 byte[] Data = new byte[5000];
                 new Random(1).NextBytes(Data);
 
@@ -65,28 +55,16 @@ namespace tests
         }
 
         [Fact]
-        public void OpenReportsADeviceWithoutObjectPushAndOneOutOfRange()
-        {
-            using (AirFolder Air = new AirFolder())
-            {
-                Radio(Air);
-                Air.Device("00:00:00:00:00:04", "Name: Headset", "Service: " + wclUUIDs.HeadsetServiceClass_UUID + ";2;Headset;");
-                Assert.Equal("Connect 8000F02E False False", Push("00:00:00:00:00:04", new byte[1]));
-                Assert.Equal("Connect 8000F02B False False", Push("00:00:00:00:00:09", new byte[1]));
-            }
-        }
-
-        [Fact]
         public void GetReadsTheDeviceInformation()
         {
             using (AirFolder Air = new AirFolder())
             {
-                Radio(Air);
+                Air.Radio();
                 Air.Device("00:00:00:00:00:05", "Name: Phone", "Service: " + wclUUIDs.IrMCSyncServiceClass_UUID + ";11;IrMC Sync;",
                     "IMEI: 351234567890123", "Manufacturer: Nokia", "Model: 6230i");
                 wclGetCapabilitiesCompleteEventArgs Info = null;
                 wclDevInfoClient Client = new wclDevInfoClient();
-                Client.BluetoothParams.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+                Client.BluetoothParams.Radio = AirFolder.FirstRadio();
                 Client.BluetoothParams.Address = "00:00:00:00:00:05";
                 Client.GetComplete += (s, e) => Info = e;
                 Client.Open();

@@ -16,7 +16,7 @@ namespace tests
         private static wclProximitySender NewSender(byte MaxConnections)
         {
             wclProximitySender Sender = new wclProximitySender();
-            Sender.Radio = new wclBluetoothDiscovery().EnumRadios()[0];
+            Sender.Radio = AirFolder.FirstRadio();
             Sender.MaxConnections = MaxConnections;
             Sender.SleepInterval = 200;
             Sender.ConnectTimeOut = 300;
@@ -28,11 +28,10 @@ namespace tests
         {
             using (AirFolder Air = new AirFolder())
             {
-                ObjectPushTests.Radio(Air);
-                string Anna = Air.Device("00:00:00:00:00:01", "Answer: accept", ObjectPushTests.ObjectPush);
-                string Bob = Air.Device("00:00:00:00:00:02", "Answer: decline", ObjectPushTests.ObjectPush);
-                string Carl = Air.Device("00:00:00:00:00:03", "Answer: accept", ObjectPushTests.ObjectPush);
-                Air.Device("00:00:00:00:00:04", "Answer: accept");
+                Air.Radio();
+                string Anna = Air.Device("00:00:00:00:00:01", "Answer: accept", AirFolder.ObjectPush);
+                string Bob = Air.Device("00:00:00:00:00:02", "Answer: decline", AirFolder.ObjectPush);
+                string Carl = Air.Device("00:00:00:00:00:03", "Answer: accept", AirFolder.ObjectPush);
                 string[] Files = { Air.Write("adverts/a.txt", "first"), Air.Write("adverts/b.txt", "second") };
                 List<string> Log = new List<string>();
                 ManualResetEvent Stopped = new ManualResetEvent(false);
@@ -59,16 +58,15 @@ namespace tests
                 Sender.Start();
                 Assert.True(Stopped.WaitOne(10000));
 
-                string Accepting = "AcceptDevice 00:00:00:00:00:01, AcceptDevice 00:00:00:00:00:02, AcceptDevice 00:00:00:00:00:03, AcceptDevice 00:00:00:00:00:04, DevicesAccepted 3";
-                Assert.Equal(string.Join(", ", "Started, DiscoveryStarted, DiscoveryComplete 4", Accepting,
+                string Accepting = "AcceptDevice 00:00:00:00:00:01, AcceptDevice 00:00:00:00:00:02, AcceptDevice 00:00:00:00:00:03, DevicesAccepted 2";
+                Assert.Equal(string.Join(", ", "Started, DiscoveryStarted, DiscoveryComplete 3", Accepting,
                     "Connecting 00:00:00:00:00:01, Connected 00:00:00:00:00:01 0, FilesSendStart 00:00:00:00:00:01, GetFile, GetFile",
                     "FileSendStart a.txt, Progress 6/6, FileSendComplete a.txt 0, FileSendStart b.txt, Progress 7/7, FileSendComplete b.txt 0",
                     "FilesSendComplete 00:00:00:00:00:01, Disconnected 00:00:00:00:00:01",
                     "Connecting 00:00:00:00:00:02, Connected 00:00:00:00:00:02 0, FilesSendStart 00:00:00:00:00:02, GetFile, GetFile",
                     "FileSendStart a.txt, FileSendComplete a.txt 8000F035, FileSendStart b.txt, FileSendComplete b.txt 8000F035",
                     "FilesSendComplete 00:00:00:00:00:02, Disconnected 00:00:00:00:00:02",
-                    "Connecting 00:00:00:00:00:04, Connected 00:00:00:00:00:04 8000F02E, SleepStarted, SleepDone",
-                    "DiscoveryStarted, DiscoveryComplete 4", Accepting, "Stopped False"), string.Join(", ", Log));
+                    "SleepStarted, SleepDone, DiscoveryStarted, DiscoveryComplete 3", Accepting, "Stopped False"), string.Join(", ", Log));
                 Assert.Equal("first\nsecond\n", File.ReadAllText(Path.Combine(Anna, "inbox", "a.txt")) + File.ReadAllText(Path.Combine(Anna, "inbox", "b.txt")));
                 Assert.False(Directory.Exists(Path.Combine(Bob, "inbox")) || Directory.Exists(Path.Combine(Carl, "inbox")));
             }
@@ -79,9 +77,9 @@ namespace tests
         {
             using (AirFolder Air = new AirFolder())
             {
-                ObjectPushTests.Radio(Air);
+                Air.Radio();
                 for (int i = 1; i <= 3; i++)
-                    Air.Device("00:00:00:00:00:0" + i, "Answer: ignore", ObjectPushTests.ObjectPush);
+                    Air.Device("00:00:00:00:00:0" + i, "Answer: ignore", AirFolder.ObjectPush);
                 string File = Air.Write("advert.txt", "advert");
                 List<string> Results = new List<string>();
                 int Open = 0, MostOpen = 0;

@@ -25,7 +25,7 @@ namespace tests
 
         public WelveRoCampaignTests()
         {
-            Air.Radio("baMicrosoft", "00:10:60:AA:BB:CC", "Campaign PC");
+            Air.Radio();
             Air.Device(Nokia, "Name: Nokia", "ClassOfDevice: 5A020C");
             Air.Device(Samsung, "Name: Samsung", "ClassOfDevice: 5A020C");
             new fmShared(AppName);
@@ -52,7 +52,7 @@ namespace tests
             wclBluetoothDevices Found = null;
             ManualResetEvent Done = new ManualResetEvent(false);
             Discovery.DiscoveryComplete += (s, e) => { Found = e.Devices; Done.Set(); };
-            Discovery.Discovery(Discovery.EnumRadios()[0]);
+            Discovery.Discovery(AirFolder.FirstRadio());
             Assert.True(Done.WaitOne(5000));
             return Found;
         }

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace tests
 {
-    public class welveRoStartTests
+    public class WelveRoStartTests
     {
         [Fact]
         public void CampaignRunsFromTheStart()
@@ -20,12 +20,11 @@ namespace tests
             {
                 string Campaigns = Path.Combine(Air.Path, "campaigns");
                 string Advert = Air.Write("Welcome.txt", "10% off today");
-                string Push = "Service: 00001105-0000-1000-8000-00805f9b34fb;9;OBEX Object Push;Push";
-                Air.Radio("baMicrosoft", "00:0A:3A:52:7C:01", "Shop window");
-                string Accepts = Air.Device("00:1E:3A:10:20:01", "Name: Anna", "ClassOfDevice: 5A020C", "Answer: accept", Push);
-                string Declines = Air.Device("00:12:47:10:20:02", "Name: Ben", "ClassOfDevice: 5A020C", "Answer: decline", Push);
-                string Ignores = Air.Device("00:1A:75:10:20:03", "Name: Carl", "ClassOfDevice: 5A0204", "Answer: ignore", Push);
-                string Headset = Air.Device("00:0A:D9:10:20:04", "Name: Headset", "ClassOfDevice: 200404", Push);
+                Air.Radio();
+                string Accepts = Air.Device("00:1E:3A:10:20:01", "Name: Anna", "ClassOfDevice: 5A020C", "Answer: accept", AirFolder.ObjectPush);
+                string Declines = Air.Device("00:12:47:10:20:02", "Name: Ben", "ClassOfDevice: 5A020C", "Answer: decline", AirFolder.ObjectPush);
+                string Ignores = Air.Device("00:1A:75:10:20:03", "Name: Carl", "ClassOfDevice: 5A0204", "Answer: ignore", AirFolder.ObjectPush);
+                string Headset = Air.Device("00:0A:D9:10:20:04", "Name: Headset", "ClassOfDevice: 200404", AirFolder.ObjectPush);
                 string Started = Environment.CurrentDirectory;
                 try
                 {

@@ -246,7 +246,7 @@ namespace tests
             using (AirFolder Air = new AirFolder())
             {
                 Air.Radio("baWidComm", "00:10:60:AA:BB:CD", "Dongle");
-                Air.Radio("baMicrosoft", "00:10:60:AA:BB:CC", "Campaign PC");
+                Air.Radio();
                 Manager.BluetoothRadios = new wclBluetoothDiscovery().EnumRadios();
                 Assert.Equal(1, Manager.getRadioIndex(wclBluetoothAPI.baMicrosoft));
                 Assert.True(Manager.Contains(wclBluetoothAPI.baWidComm));
