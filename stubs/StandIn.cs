@@ -9,6 +9,7 @@ namespace WCLX
     using System.Linq;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
 
     /// <summary>
     /// The connection points of an event-raising coclass: one per source interface that its
@@ -47,6 +48,46 @@ namespace WCLX
         {
             foreach (object Sink in FPoints[typeof(T).GUID].Sinks())
                 Call((T)Sink);
+        }
+    }
+
+    /// <summary>
+    /// A discovery: it listens on its own thread for InquiryTime, unless Terminate ends it, then
+    /// reports what is in range.
+    /// </summary>
+    public abstract class StandInDiscovery : StandInEventSource
+    {
+        internal const int InquiryTime = 300;
+
+        private readonly ManualResetEvent FTerminated = new ManualResetEvent(false);
+
+        public bool Discovering { get; private set; }
+
+        /// <summary>
+        /// Fails when a discovery runs; else raises Started, then on its own thread reads Found,
+        /// stops discovering and raises Complete with it.
+        /// </summary>
+        protected void Discover<T>(Action Started, Func<T> Found, Action<T> Complete)
+        {
+            if (Discovering)
+                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
+            FTerminated.Reset();
+            Discovering = true;
+            Started();
+            Thread Inquiry = new Thread(() =>
+            {
+                FTerminated.WaitOne(InquiryTime);
+                T Devices = Found();
+                Discovering = false;
+                Complete(Devices);
+            });
+            Inquiry.IsBackground = true;
+            Inquiry.Start();
+        }
+
+        public void Terminate()
+        {
+            FTerminated.Set();
         }
     }
 
@@ -154,8 +195,6 @@ namespace WCLX
     internal static class Air
     {
         internal const int WCL_ERROR_SUCCESS = 0;
-        internal const int WCL_ERROR_API_NOT_LOADED = unchecked((int)0x8000F001);
-        internal const int WCL_ERROR_INVALID_ADDRESS = unchecked((int)0x8000F004);
         internal const int WCL_ERROR_INVALID_ARGUMENT = unchecked((int)0x8000F005);
         internal const int WCL_ERROR_INDEX_OUT_OF_RANGE = unchecked((int)0x8000F006);
         internal const int WCL_ERROR_OPERATION_IN_PROGRESS = unchecked((int)0x8000F007);
@@ -283,9 +322,19 @@ namespace WCLX
         /// </summary>
         internal static string Device(string Address)
         {
-            string Folder = string.IsNullOrEmpty(Address) || Address.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0
-                ? null : Path("bluetooth", Address);
-            return Folder != null && File.Exists(System.IO.Path.Combine(Folder, "device.txt")) ? Folder : null;
+            string FileName = Existing(Address, "bluetooth", Address, "device.txt");
+            return FileName == null ? null : System.IO.Path.GetDirectoryName(FileName);
+        }
+
+        /// <summary>
+        /// The file of the air at Parts, which name a device by its address, or null when the
+        /// address can't name a file or no such file is there.
+        /// </summary>
+        internal static string Existing(string Address, params string[] Parts)
+        {
+            string FileName = string.IsNullOrEmpty(Address) || Address.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0
+                ? null : Path(Parts);
+            return File.Exists(FileName) ? FileName : null;
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ namespace WCLX
     using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
-    using System.Linq;
     using System.Runtime.InteropServices;
 
     [Guid("41C7E0B8-9D2A-4F63-B5E1-6A3F08D4C297"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]

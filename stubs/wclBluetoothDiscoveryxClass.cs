@@ -4,21 +4,11 @@ namespace WCLX
 {
     using System;
     using System.Runtime.InteropServices;
-    using System.Threading;
 
     [Guid("F21A7C6D-0E83-4B95-A4D2-5C38E9B17F06"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
     [ComSourceInterfaces("WCLX.IwclBluetoothDiscoveryxEvents\0\0")]
-    public class wclBluetoothDiscoveryxClass : StandInEventSource, IwclBluetoothDiscoveryx, wclBluetoothDiscoveryx, IwclBluetoothDiscoveryxEvents_Event
+    public class wclBluetoothDiscoveryxClass : StandInDiscovery, IwclBluetoothDiscoveryx, wclBluetoothDiscoveryx, IwclBluetoothDiscoveryxEvents_Event
     {
-        /// <summary>
-        /// How long an inquiry listens for devices, unless Terminate ends it.
-        /// </summary>
-        internal const int InquiryTime = 300;
-
-        private readonly ManualResetEvent FTerminated = new ManualResetEvent(false);
-
-        public bool Discovering { get; private set; }
-
         public wclBluetoothRadiosx EnumRadios()
         {
             wclBluetoothRadiosxClass Radios = new wclBluetoothRadiosxClass();
@@ -46,25 +36,8 @@ namespace WCLX
         {
             if (Radio == null)
                 Air.Fail(Air.WCL_ERROR_RADIO_REQUIRED);
-            if (Discovering)
-                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
-            FTerminated.Reset();
-            Discovering = true;
-            Raise<IwclBluetoothDiscoveryxEvents>(s => s.DiscoveryStarted(Radio));
-            Thread Inquiry = new Thread(() =>
-            {
-                FTerminated.WaitOne(InquiryTime);
-                wclBluetoothDevicesx Devices = DevicesInRange();
-                Discovering = false;
-                Raise<IwclBluetoothDiscoveryxEvents>(s => s.DiscoveryComplete(Radio, Devices));
-            });
-            Inquiry.IsBackground = true;
-            Inquiry.Start();
-        }
-
-        public void Terminate()
-        {
-            FTerminated.Set();
+            Discover(() => Raise<IwclBluetoothDiscoveryxEvents>(s => s.DiscoveryStarted(Radio)), DevicesInRange,
+                Devices => Raise<IwclBluetoothDiscoveryxEvents>(s => s.DiscoveryComplete(Radio, Devices)));
         }
 
         public string BluetoothAPIToString(wclBluetoothAPIx BluetoothAPI)

@@ -7,9 +7,7 @@ namespace WCLX
     using System.Linq;
     using System.Net;
     using System.Net.Sockets;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
     using System.Threading;
 
     /// <summary>
@@ -58,7 +56,7 @@ namespace WCLX
                     Found = PortOf(Entries, Channel.ToString());
                     break;
                 case wclClientTransportx.ctIrDA:
-                    string FileName = wclIrDADiscoveryxClass.Device(IrDAParams.Address);
+                    string FileName = Air.Existing(IrDAParams.Address, "irda", IrDAParams.Address + ".txt");
                     if (FileName == null)
                         return Air.WCL_ERROR_UNABLE_CONNECT;
                     Air.Values(FileName).TryGetValue("Service", out Entries);

@@ -3,9 +3,7 @@ namespace WCLX
 {
     using System;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
     [Guid("E1120FA4-6903-44FB-84D7-8BF1C4A9377C"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("WCLX.IwclDevInfoClientxEvents\0\0")]
     public class wclDevInfoClientxClass : StandInOBEXClient, IwclDevInfoClientx, wclDevInfoClientx, IwclDevInfoClientxEvents_Event

@@ -4,9 +4,7 @@ namespace WCLX
     using System;
     using System.IO;
     using System.Linq;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
     /// Member order and DispIds 0xc9 to 0xd1 must match the type library; declaration order alone

@@ -6,27 +6,11 @@ namespace WCLX
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    using System.Threading;
 
     [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("WCLX.IwclIrDADiscoveryxEvents\0\0"), TypeLibType(2), Guid("56349348-CC37-4399-85DC-4FB208C0BA87")]
-    public class wclIrDADiscoveryxClass : StandInEventSource, IwclIrDADiscoveryx, wclIrDADiscoveryx, IwclIrDADiscoveryxEvents_Event
+    public class wclIrDADiscoveryxClass : StandInDiscovery, IwclIrDADiscoveryx, wclIrDADiscoveryx, IwclIrDADiscoveryxEvents_Event
     {
-        private readonly ManualResetEvent FTerminated = new ManualResetEvent(false);
-
-        /// <summary>
-        /// The file irda/&lt;address&gt;.txt of the IrDA device with this address, or null when no
-        /// such device is in range.
-        /// </summary>
-        internal static string Device(string Address)
-        {
-            string FileName = string.IsNullOrEmpty(Address) || Address.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0
-                ? null : Air.Path("irda", Address + ".txt");
-            return FileName != null && File.Exists(FileName) ? FileName : null;
-        }
-
         /// <summary>
         /// The files of the IrDA devices in range, irda/&lt;address&gt;.txt, in name order.
         /// </summary>
@@ -38,46 +22,36 @@ namespace WCLX
         }
 
         /// <summary>
+        /// The IrDA devices in range: a file irda/&lt;address&gt;.txt each, with its Name, CharSet
+        /// and Hints (hex).
+        /// </summary>
+        private static wclIrDADevicesxClass DevicesInRange()
+        {
+            wclIrDADevicesxClass Devices = new wclIrDADevicesxClass();
+            foreach (string FileName in DeviceFiles())
+            {
+                Dictionary<string, List<string>> Values = Air.Values(FileName);
+                Devices.Add(new wclIrDADevicexClass
+                {
+                    Address = Path.GetFileNameWithoutExtension(FileName),
+                    Name = Air.Value(Values, "Name"),
+                    CharSet = byte.Parse(Air.Value(Values, "CharSet", "0")),
+                    Hints = unchecked((short)ushort.Parse(Air.Value(Values, "Hints", "0"), NumberStyles.HexNumber))
+                });
+            }
+            return Devices;
+        }
+
+        /// <summary>
         /// Raises DiscoveryStarted, then listens on its own thread and raises DiscoveryComplete
-        /// with the IrDA devices in range: a file irda/&lt;address&gt;.txt each, with its Name,
-        /// CharSet and Hints (hex).
+        /// with the IrDA devices in range.
         /// </summary>
         [DispId(0xc9)]
         public virtual void Discovery()
         {
-            if (Discovering)
-                Air.Fail(Air.WCL_ERROR_OPERATION_IN_PROGRESS);
-            FTerminated.Reset();
-            Discovering = true;
-            Raise<IwclIrDADiscoveryxEvents>(s => s.DiscoveryStarted());
-            Thread Inquiry = new Thread(() =>
-            {
-                FTerminated.WaitOne(wclBluetoothDiscoveryxClass.InquiryTime);
-                wclIrDADevicesxClass Devices = new wclIrDADevicesxClass();
-                foreach (string FileName in DeviceFiles())
-                    {
-                        Dictionary<string, List<string>> Values = Air.Values(FileName);
-                        Devices.Add(new wclIrDADevicexClass
-                        {
-                            Address = Path.GetFileNameWithoutExtension(FileName),
-                            Name = Air.Value(Values, "Name"),
-                            CharSet = byte.Parse(Air.Value(Values, "CharSet", "0")),
-                            Hints = unchecked((short)ushort.Parse(Air.Value(Values, "Hints", "0"), NumberStyles.HexNumber))
-                        });
-                    }
-                Discovering = false;
-                Raise<IwclIrDADiscoveryxEvents>(s => s.DiscoveryComplete(Devices));
-            });
-            Inquiry.IsBackground = true;
-            Inquiry.Start();
+            Discover(() => Raise<IwclIrDADiscoveryxEvents>(s => s.DiscoveryStarted()), DevicesInRange,
+                Devices => Raise<IwclIrDADiscoveryxEvents>(s => s.DiscoveryComplete(Devices)));
         }
-        [DispId(0xca)]
-        public virtual void Terminate()
-        {
-            FTerminated.Set();
-        }
-
-        public bool Discovering { get; private set; }
 
         private IwclIrDADiscoveryxEvents_EventProvider FProvider;
         private IwclIrDADiscoveryxEvents_EventProvider Provider

@@ -3,9 +3,7 @@ namespace WCLX
 {
     using System;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
     /// Close is DispId 0xd6 and Terminate 0xce, leaving gaps; the ids come from the type library

@@ -3,9 +3,7 @@ namespace WCLX
 {
     using System;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
     using System.Threading;
 
     [ComSourceInterfaces("WCLX.IwclOPPClientxEvents\0\0"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), Guid("064814CE-63DD-4447-929A-389D9B8816B4")]

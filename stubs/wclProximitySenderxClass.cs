@@ -4,9 +4,7 @@ namespace WCLX
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
     using System.Threading;
 
     /// <summary>
@@ -71,7 +69,7 @@ namespace WCLX
             while (!FStop.WaitOne(0))
             {
                 Fire(s => s.DiscoveryStarted());
-                FStop.WaitOne(wclBluetoothDiscoveryxClass.InquiryTime);
+                FStop.WaitOne(StandInDiscovery.InquiryTime);
                 wclBluetoothDevicesxClass Found = wclBluetoothDiscoveryxClass.DevicesInRange();
                 Fire(s => s.DiscoveryComplete(Found));
                 wclBluetoothDevicesxClass Accepted = new wclBluetoothDevicesxClass();

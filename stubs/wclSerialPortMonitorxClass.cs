@@ -4,9 +4,7 @@ namespace WCLX
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
     [TypeLibType(2), Guid("68EC7282-B4DE-47A3-B7D5-BC93F2C32703"), ComSourceInterfaces("WCLX.IwclSerialPortMonitorxEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
     public class wclSerialPortMonitorxClass : StandInEventSource, IwclSerialPortMonitorx, wclSerialPortMonitorx, IwclSerialPortMonitorxEvents_Event

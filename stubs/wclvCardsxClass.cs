@@ -1,6 +1,5 @@
 // Stand-in for the native WCLX server (see StandIn.cs): the vCards of one file.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 
@@ -9,20 +8,18 @@ namespace WCLX
 	[Guid("40F9E96F-E7B6-4942-A534-63E80D4366A9")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class wclvCardsxClass : IwclvCardsx, wclvCardsx
+	public class wclvCardsxClass : StandInList<wclvCardx>, IwclvCardsx, wclvCardsx
 	{
-		internal readonly List<wclvCardx> FCards = new List<wclvCardx>();
-
 		/// <summary>
 		/// Each DispId here must match the native interface, because dispatch calls bind by id
 		/// rather than by name.
 		/// </summary>
 		[DispId(201)]
-		virtual public void Add([In][MarshalAs(UnmanagedType.Interface)] wclvCardx Card)
+		virtual public new void Add([In][MarshalAs(UnmanagedType.Interface)] wclvCardx Card)
 		{
 			wclvCardxClass Copy = new wclvCardxClass();
 			Copy.Assign_(Card);
-			FCards.Add(Copy);
+			Items.Add(Copy);
 		}
 
 		[DispId(202)]
@@ -31,23 +28,6 @@ namespace WCLX
 			Clear();
 			for (int i = 0; i < Cards.Count; i++)
 				Add(Cards.get_Card(i));
-		}
-
-		[DispId(203)]
-		virtual public void Clear()
-		{
-			FCards.Clear();
-		}
-
-		/// <summary>
-		/// Index is passed to the native component unchecked; its range and failure behaviour are
-		/// set there.
-		/// </summary>
-		[DispId(204)]
-		virtual public void Delete([In] int Index)
-		{
-			get_Card(Index);
-			FCards.RemoveAt(Index);
 		}
 
 		/// <summary>
@@ -62,7 +42,7 @@ namespace WCLX
 			wclvCardxClass.Read(Text, () =>
 			{
 				wclvCardxClass Card = new wclvCardxClass();
-				FCards.Add(Card);
+				Items.Add(Card);
 				return Card;
 			});
 		}
@@ -70,19 +50,12 @@ namespace WCLX
 		[DispId(206)]
 		virtual public void SaveToFile([In][MarshalAs(UnmanagedType.BStr)] string FileName)
 		{
-			wclvCardxClass.Save(FileName, string.Concat(FCards.Select(c => wclvCardxClass.Write(c))));
-		}
-
-		public int Count
-		{
-			get { return FCards.Count; }
+			wclvCardxClass.Save(FileName, string.Concat(Items.Select(c => wclvCardxClass.Write(c))));
 		}
 
 		public wclvCardx get_Card(int Index)
 		{
-			if (Index < 0 || Index >= FCards.Count)
-				Air.Fail(Air.WCL_ERROR_INDEX_OUT_OF_RANGE);
-			return FCards[Index];
+			return get_Items(Index);
 		}
 	}
 }

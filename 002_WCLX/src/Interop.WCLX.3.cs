@@ -1222,49 +1222,49 @@ namespace WCLX
         /// <summary>
         /// The address types of the record.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(201)]
-        WCLX.wclAddressAttributesx Attributes { get; }
+        [global::System.Runtime.InteropServices.DispId(201)]
+        global::WCLX.wclAddressAttributesx Attributes { get; }
 
         /// <summary>
         /// The country.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(202)]
+        [global::System.Runtime.InteropServices.DispId(202)]
         string Country { get; set; }
 
         /// <summary>
         /// The extended address.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(203)]
+        [global::System.Runtime.InteropServices.DispId(203)]
         string ExtendedAddress { get; set; }
 
         /// <summary>
         /// The locality.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(204)]
+        [global::System.Runtime.InteropServices.DispId(204)]
         string Locality { get; set; }
 
         /// <summary>
         /// The post office box.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(205)]
+        [global::System.Runtime.InteropServices.DispId(205)]
         string POAddress { get; set; }
 
         /// <summary>
         /// The postal code.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(206)]
+        [global::System.Runtime.InteropServices.DispId(206)]
         string PostalCode { get; set; }
 
         /// <summary>
         /// The region.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(207)]
+        [global::System.Runtime.InteropServices.DispId(207)]
         string Region { get; set; }
 
         /// <summary>
         /// The street.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(208)]
+        [global::System.Runtime.InteropServices.DispId(208)]
         string Street { get; set; }
     }
 

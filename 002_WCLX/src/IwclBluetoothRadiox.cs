@@ -18,33 +18,33 @@ public interface IwclBluetoothRadiox
     [MethodImpl(MethodImplOptions.InternalCall)]
     new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
-	/// <summary>
-	/// The radio address as text.
-	/// </summary>
-	[DispId(201)]
-	string Address { get; }
+    /// <summary>
+    /// The radio address as text.
+    /// </summary>
+    [DispId(201)]
+    string Address { get; }
 
-	/// <summary>
-	/// The Bluetooth API that drives the radio.
-	/// </summary>
-	[DispId(202)]
-	wclBluetoothAPIx API { get; set; }
+    /// <summary>
+    /// The Bluetooth API that drives the radio.
+    /// </summary>
+    [DispId(202)]
+    wclBluetoothAPIx API { get; set; }
 
-	/// <summary>
-	/// Whether remote devices may connect to the radio.
-	/// </summary>
-	[DispId(203)]
-	bool Connectable { get; set; }
+    /// <summary>
+    /// Whether remote devices may connect to the radio.
+    /// </summary>
+    [DispId(203)]
+    bool Connectable { get; set; }
 
-	/// <summary>
-	/// Whether remote devices may find the radio.
-	/// </summary>
-	[DispId(204)]
-	bool Discoverable { get; set; }
+    /// <summary>
+    /// Whether remote devices may find the radio.
+    /// </summary>
+    [DispId(204)]
+    bool Discoverable { get; set; }
 
-	/// <summary>
-	/// The radio name that remote devices see.
-	/// </summary>
-	[DispId(205)]
-	string Name { get; set; }
+    /// <summary>
+    /// The radio name that remote devices see.
+    /// </summary>
+    [DispId(205)]
+    string Name { get; set; }
 }
