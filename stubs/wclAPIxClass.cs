@@ -78,7 +78,7 @@ namespace WCLX
                 wclBluetoothAPIsxClass APIs = new wclBluetoothAPIsxClass();
                 if (Active)
                     foreach (string[] Line in Air.Radios())
-                        APIs.APIs.Add(wclBluetoothRadioxClass.FromAir(Line).API);
+                        APIs.APIs.Add(wclBluetoothRadioxClass.ParseAPI(Line[0]));
                 return APIs;
             }
         }

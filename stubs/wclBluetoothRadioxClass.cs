@@ -30,6 +30,14 @@ namespace WCLX
             return new wclBluetoothRadioxClass { FLine = Line };
         }
 
+        /// <summary>
+        /// The API named in the first field of a line.
+        /// </summary>
+        internal static wclBluetoothAPIx ParseAPI(string Text)
+        {
+            return (wclBluetoothAPIx)Enum.Parse(typeof(wclBluetoothAPIx), Text, true);
+        }
+
         private string Read(int Index)
         {
             FLine = Air.Radios().Find(r => r[1] == Address) ?? FLine;
@@ -44,7 +52,7 @@ namespace WCLX
 
         public wclBluetoothAPIx API
         {
-            get { return (wclBluetoothAPIx)Enum.Parse(typeof(wclBluetoothAPIx), Read(0), true); }
+            get { return ParseAPI(Read(0)); }
             set { Write(0, value.ToString()); }
         }
 
