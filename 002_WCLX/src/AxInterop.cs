@@ -182,7 +182,18 @@ namespace WCLX {
         }
 
         public void Dispose() {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            lock (this) {
+                // Every sink still advised is unadvised and the connection point released,
+                // as the last remove does.
+                if ((m_ConnectionPoint != null)) {
+                    foreach (WCLX.IwclIrDADiscoveryxEvents_SinkHelper eventSinkHelper in m_aEventSinkHelpers) {
+                        m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -500,7 +511,18 @@ namespace WCLX {
         }
 
         public void Dispose() {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            lock (this) {
+                // Every sink still advised is unadvised and the connection point released,
+                // as the last remove does.
+                if ((m_ConnectionPoint != null)) {
+                    foreach (WCLX.IwclOPPClientxEvents_SinkHelper eventSinkHelper in m_aEventSinkHelpers) {
+                        m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -716,7 +738,18 @@ namespace WCLX {
         }
 
         public void Dispose() {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            lock (this) {
+                // Every sink still advised is unadvised and the connection point released,
+                // as the last remove does.
+                if ((m_ConnectionPoint != null)) {
+                    foreach (WCLX.IwclClientxEvents_SinkHelper eventSinkHelper in m_aEventSinkHelpers) {
+                        m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

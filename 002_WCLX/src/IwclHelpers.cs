@@ -214,12 +214,27 @@ namespace WCLX
         }
 
         /// <summary>
-        /// Runs Finalize through reflection, then suppresses finalization so the garbage collector does not
-        /// run the same cleanup a second time.
+        /// Unadvises every sink still advised and releases the connection point, as the last remove
+        /// does.
         /// </summary>
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IwclUSBMonitorxEvents_SinkHelper tmpEventSinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -502,7 +517,22 @@ namespace WCLX
 
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IwclAuthenticatorxEvents_SinkHelper tmpEventSinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -723,7 +753,22 @@ namespace WCLX
 
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IwclAPIxEvents_SinkHelper tmpEventSinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }

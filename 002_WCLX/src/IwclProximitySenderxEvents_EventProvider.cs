@@ -416,15 +416,24 @@ namespace WCLX
         }
 
         /// <summary>
-        /// Dispose touches neither the lock nor the helper list itself.
+        /// Unadvises every helper still advised and releases the connection point, as the last
+        /// remove does.
         /// </summary>
         public void Dispose()
         {
-            // Invoking Object.Finalize through reflection dispatches virtually. This runs whatever
-            // finalizer this instance's type has.
-            typeof(object).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
-            // Suppression comes after the explicit call, so the garbage collector does not run the
-            // finalizer a second time.
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (IwclProximitySenderxEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 
