@@ -111,6 +111,11 @@ namespace tests
             Assert.Equal(PhoneA, Complete.Devices[0].Address);
             Assert.Equal(PhoneB, Complete.Devices[1].Address);
             Assert.False(Discovery.Discovering);
+            // Once disposed, the discovery hears no more of the server.
+            Done.Reset();
+            Discovery.Discovery(Radio());
+            Discovery.Dispose();
+            Assert.False(Done.WaitOne(1000));
         }
 
         [Fact]

@@ -87,7 +87,11 @@ namespace tests
             Client.ClientTransport = wclClientTransport.ctSerial;
             Client.SerialParams.Port = 3;
             Client.Open();
+            // A disposed client hears no more of the server: not even the far end closing.
+            Disconnected.Reset();
+            Client.Dispose();
             Listener.AcceptTcpClient().Close();
+            Assert.False(Disconnected.WaitOne(500));
             Assert.Equal(new uint[] { 0, 0 }, Connects);
         }
 

@@ -39,6 +39,10 @@ namespace tests
             Assert.Equal("Palm", Devices[1].Name);
             Assert.Equal(1, Devices[1].CharSet);
             Assert.Equal(0x8204, Devices[1].Hints);
+            Done.Reset();
+            Discovery.Discovery();
+            Discovery.Dispose();
+            Assert.False(Done.WaitOne(1000));
         }
 
         [Fact]
@@ -75,6 +79,10 @@ namespace tests
             Monitor.Close();
             Assert.False(Monitor.Active);
             File.Delete(Path.Combine(Air.Path, "usb", "stick.txt"));
+            Assert.False(Seen.WaitOne(300));
+            Monitor.Open();
+            Monitor.Dispose();
+            Air.Write("usb/stick.txt", "FriendlyName: Cruzer");
             Assert.False(Seen.WaitOne(300));
         }
 

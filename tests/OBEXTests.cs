@@ -73,7 +73,8 @@ namespace tests
             Assert.Equal(new[] { "Started ooGet", "Progress 4/9", "Progress 8/9", "Progress 9/9", "Complete ooGet 0" }, Events);
 
             Client.SetPath("Pictures");
-            Client.Put("dog.jpg", new MemoryStream(Encoding.ASCII.GetBytes("woof")));
+            // A put sends the stream from its position on.
+            Client.Put("dog.jpg", new MemoryStream(Encoding.ASCII.GetBytes("a woof")) { Position = 2 });
             Client.MakeDir("Holiday");
             Client.Delete("cat.jpg");
             Client.SetPath("..");
@@ -119,7 +120,7 @@ namespace tests
             Assert.Equal("0 BEGIN:VCALENDAR\nEND:VCALENDAR\n", Got);
             Client.Get(wclIrMCSyncObject.soPhoneBook);
             Assert.Equal(0x8000F033u + " ", Got);
-            Client.Put(wclIrMCSyncObject.soPhoneBook, new MemoryStream(Encoding.ASCII.GetBytes("BEGIN:VCARD\r\nEND:VCARD\r\n")));
+            Client.Put(wclIrMCSyncObject.soPhoneBook, new MemoryStream(Encoding.ASCII.GetBytes("\r\nBEGIN:VCARD\r\nEND:VCARD\r\n")) { Position = 2 });
             Client.Get(wclIrMCSyncObject.soPhoneBook);
             Assert.Equal("0 BEGIN:VCARD\r\nEND:VCARD\r\n", Got);
             Assert.Equal(new[] { "ooGet 0", "ooGet 8000F033", "ooPut 0", "ooGet 0" }, Events);

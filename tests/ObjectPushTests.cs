@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using wclnet;
 using Xunit;
 
@@ -28,7 +29,8 @@ namespace tests
             Client.Complete += (s, e) => Events.Add("Complete " + e.Result.ToString("X") + " " + Client.OperationActive);
             Client.Disconnect += (s, e) => Events.Add("Disconnect " + Client.Active + " " + Client.Connected);
             Client.Open();
-            Client.Put("advert.bin", new MemoryStream(Data));
+            // Put sends the stream from its position on: past a header of 100 bytes here.
+            Client.Put("advert.bin", new MemoryStream(new byte[100].Concat(Data).ToArray()) { Position = 100 });
             Client.Close();
             return string.Join(", ", Events);
         }

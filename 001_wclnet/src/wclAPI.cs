@@ -41,13 +41,16 @@ namespace wclnet
 		int FCookie = -1;		
 
 		/// <summary>
-		/// Only drops references; the connection point is never unadvised here.
+		/// Unadvises the sink, then drops the references; Component's finalizer runs it too.
 		/// </summary>
-		~wclAPI()
+		protected override void Dispose(bool disposing)
 		{
+			if (FConnectionPoint != null)
+				FConnectionPoint.Unadvise(FCookie);
 			FConnectionPoint = null;
 			FCookie = -1;
 			FAPI = null;
+			base.Dispose(disposing);
 		}
 
 		public wclAPI()

@@ -36,13 +36,16 @@ namespace wclnet
         public event AuthenticatioCompleteEvent Complete;
 
         /// <summary>
-        /// The finalizer does not call Unadvise; it only clears fields.
+        /// Unadvises the sink, then drops the references; Component's finalizer runs it too.
         /// </summary>
-        ~wclAuthenticator()
+        protected override void Dispose(bool disposing)
         {
+            if (FConnectionPoint != null)
+                FConnectionPoint.Unadvise(FCookie);
             FConnectionPoint = null;
             FCookie = -1;
             FAuth = null;
+            base.Dispose(disposing);
         }
 
         public wclAuthenticator()

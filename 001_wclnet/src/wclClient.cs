@@ -57,10 +57,13 @@ namespace wclnet
             }
         }
 
-		~wclClient() {
+		protected override void Dispose(bool disposing) {
+			if (FConnectionPoint != null)
+				FConnectionPoint.Unadvise(FCookie);
 			FConnectionPoint = null;
 			FCookie = -1;
 			FClient = null;
+			base.Dispose(disposing);
 		}
 
         public wclClient()

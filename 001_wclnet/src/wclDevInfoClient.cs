@@ -88,13 +88,16 @@ namespace wclnet
             }
         }
        /// <summary>
-       /// Only drops the managed references; nothing is called on the COM object here.
+       /// Unadvises the sink, then drops the references; Component's finalizer runs it too.
        /// </summary>
-       ~wclDevInfoClient()
+       protected override void Dispose(bool disposing)
         {
+            if (FConnectionPoint != null)
+                FConnectionPoint.Unadvise(FCookie);
             FConnectionPoint = null;
             FCookie = -1;
             FClient = null;
+            base.Dispose(disposing);
         }
         public wclDevInfoClient()
             : base()

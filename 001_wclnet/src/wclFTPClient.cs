@@ -106,13 +106,16 @@ namespace wclnet
         }
         
         /// <summary>
-        /// Only drops the managed references; nothing is called on the COM object.
+        /// Unadvises the sink, then drops the references; Component's finalizer runs it too.
         /// </summary>
-        ~wclFTPClient()
+        protected override void Dispose(bool disposing)
         {
+            if (FConnectionPoint != null)
+                FConnectionPoint.Unadvise(FCookie);
             FConnectionPoint = null;
             FCookie = -1;
             FClient = null;
+            base.Dispose(disposing);
         }
         public wclFTPClient()
             : base()
@@ -156,15 +159,15 @@ namespace wclnet
             FClient.MakeDir(ObjectName);
         }
         /// <summary>
-        /// The whole stream is buffered in memory first. Length must be supported, and copying
-        /// starts at the current Position.
+        /// The whole stream is buffered in memory first, from the current Position to its end.
         /// </summary>
         public void Put(String ObjectName, System.IO.Stream Stream)
         {
             if (Stream == null)
                 throw new NullReferenceException("Stream");
-            Array ffTemp = new byte[Stream.Length];
-            Stream.Read((byte[])(ffTemp), 0, ((int)(Stream.Length)));
+            System.IO.MemoryStream ffCopy = new System.IO.MemoryStream();
+            Stream.CopyTo(ffCopy);
+            Array ffTemp = ffCopy.ToArray();
             // The byte array is passed by reference as the interop signature requires.
             FClient.Put(ObjectName, ref ffTemp);
         }

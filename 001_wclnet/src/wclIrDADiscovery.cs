@@ -50,11 +50,14 @@ namespace wclnet
 
 		int FCookie = -1;
 
-		~wclIrDADiscovery()
+		protected override void Dispose(bool disposing)
 		{
+			if (FConnectionPoint != null)
+				FConnectionPoint.Unadvise(FCookie);
 			FConnectionPoint = null;
 			FCookie = -1;
 			FDiscovery = null;
+			base.Dispose(disposing);
 		}
 
 		public wclIrDADiscovery()

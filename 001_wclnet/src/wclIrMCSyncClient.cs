@@ -92,13 +92,16 @@ namespace wclnet
         }
         
         /// <summary>
-        /// Only clears managed fields; no call reaches the COM object.
+        /// Unadvises the sink, then drops the references; Component's finalizer runs it too.
         /// </summary>
-        ~wclIrMCSyncClient()
+        protected override void Dispose(bool disposing)
         {
+            if (FConnectionPoint != null)
+                FConnectionPoint.Unadvise(FCookie);
             FConnectionPoint = null;
             FCookie = -1;
             FClient = null;
+            base.Dispose(disposing);
         }
         public wclIrMCSyncClient()
             : base()
@@ -129,15 +132,15 @@ namespace wclnet
             FClient.Get((wclIrMCSyncObjectx)AObject);
         }
         /// <summary>
-        /// Put reads the whole stream into one array first. The stream must report Length, and the
-        /// copy starts at its current Position.
+        /// Put reads the whole stream into one array first, from its current Position to its end.
         /// </summary>
         public void Put(wclIrMCSyncObject AObject, System.IO.Stream Stream)
         {
             if (Stream == null)
                 throw new NullReferenceException("Stream");
-            Array ffTemp = new byte[Stream.Length];
-            Stream.Read((byte[])(ffTemp), 0, ((int)(Stream.Length)));
+            System.IO.MemoryStream ffCopy = new System.IO.MemoryStream();
+            Stream.CopyTo(ffCopy);
+            Array ffTemp = ffCopy.ToArray();
             // The array goes by reference because the interop signature declares it that way.
             FClient.Put((wclIrMCSyncObjectx)AObject, ref ffTemp);
         }

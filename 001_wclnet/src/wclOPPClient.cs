@@ -68,13 +68,16 @@ namespace wclnet
         }
         
         /// <summary>
-        /// Only clears managed fields; nothing is called on the COM object.
+        /// Unadvises the sink, then drops the references; Component's finalizer runs it too.
         /// </summary>
-        ~wclOPPClient()
+        protected override void Dispose(bool disposing)
         {
+            if (FConnectionPoint != null)
+                FConnectionPoint.Unadvise(FCookie);
             FConnectionPoint = null;
             FCookie = -1;
             FClient = null;
+            base.Dispose(disposing);
         }
         public wclOPPClient()
             : base()
@@ -184,16 +187,16 @@ namespace wclnet
         }
         /// <summary>
         /// The whole stream is copied into one byte array before the COM call, so memory use equals
-        /// the stream length. The stream must report Length, which non-seekable streams do not, and
-        /// it is read from its current Position.
+        /// the stream length. It is read from its current Position to its end.
         /// </summary>
         public void Put(String ObjectName, System.IO.Stream Stream)
         {
             // A null stream raises NullReferenceException rather than an argument exception.
             if (Stream == null)
                 throw new NullReferenceException("Stream");
-            Array ffTemp = new byte[Stream.Length];
-            Stream.Read((byte[])(ffTemp), 0, ((int)(Stream.Length)));
+            System.IO.MemoryStream ffCopy = new System.IO.MemoryStream();
+            Stream.CopyTo(ffCopy);
+            Array ffTemp = ffCopy.ToArray();
             // The interop signature declares the byte array as ref, so it goes through a local of
             // type Array.
             FClient.Put(ObjectName, ref ffTemp);

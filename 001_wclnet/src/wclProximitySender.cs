@@ -250,14 +250,17 @@ namespace wclnet
 		}
 
 		/// <summary>
-		/// The finalizer only drops references; it never calls Unadvise, so the sink subscription
-		/// made in the constructor is not undone here.
+		/// Undoes the sink subscription made in the constructor, then drops the references;
+		/// Component's finalizer runs it too.
 		/// </summary>
-		~wclProximitySender()
+		protected override void Dispose(bool disposing)
 		{
+			if (FConnectionPoint != null)
+				FConnectionPoint.Unadvise(FCookie);
 			FConnectionPoint = null;
 			FCookie = -1;
 			FSender = null;
+			base.Dispose(disposing);
 		}
 
 		/// <summary>

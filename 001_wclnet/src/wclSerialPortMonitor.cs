@@ -16,11 +16,14 @@ namespace wclnet
 		IConnectionPoint FConnectionPoint;
 		int FCookie = -1;
 
-		~wclSerialPortMonitor()
+		protected override void Dispose(bool disposing)
 		{
+			if (FConnectionPoint != null)
+				FConnectionPoint.Unadvise(FCookie);
 			FConnectionPoint = null;
 			FCookie = -1;
 			FMonitor = null;
+			base.Dispose(disposing);
 		}
 
 		public wclSerialPortMonitor()

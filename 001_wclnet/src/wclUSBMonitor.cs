@@ -51,11 +51,14 @@ namespace wclnet
             }
         }
 
-        ~wclUSBMonitor()
+        protected override void Dispose(bool disposing)
         {
+            if (FConnectionPoint != null)
+                FConnectionPoint.Unadvise(FCookie);
             FConnectionPoint = null;
             FCookie = -1;
             FMonitor = null;
+            base.Dispose(disposing);
         }
 
         public wclUSBMonitor()

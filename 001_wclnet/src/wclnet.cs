@@ -220,15 +220,18 @@ namespace wclnet
 
 		#endregion
 		/// <summary>
-		/// Only clears fields; the connection point advise is not undone here, so the cookie is
-		/// simply reset to its unset value of -1.
+		/// Undoes the connection point advise, then resets the cookie to its unset value of -1;
+		/// Component's finalizer runs it too.
 		/// </summary>
-		~wclBluetoothDiscovery()
+		protected override void Dispose(bool disposing)
 		{
+			if (FConnectionPoint != null)
+				FConnectionPoint.Unadvise(FCookie);
 			FConnectionPoint = null;
 			FCookie = -1
 				;
 			FDiscovery = null;
+			base.Dispose(disposing);
 		}
 
 		private WCLX.wclBluetoothDiscoveryxClass FDiscovery = null;
