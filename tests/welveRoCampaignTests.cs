@@ -88,6 +88,9 @@ namespace tests
             Thread.Sleep(7000);
             Queue.Stop();
             Assert.Equal(new[] { "always", "today", "twice", "twice" }, Enumerable.Range(0, Queue.Count).Select(i => Queue[i].Name));
+
+            File.WriteAllBytes(Path.Combine(Root, "ads", "big.bin"), new byte[46144]);
+            Assert.Equal("2.00+ seconds", new fmAdvertisement(Path.Combine(Root, "ads", "big.bin")).TransferTime);
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Microsoft.Win32;
 using welveRo;
 using wclnet;
@@ -98,8 +99,15 @@ namespace tests
                 new fmShared("welveRo test");
                 fmIO.SendException(new InvalidOperationException("boom"));
                 Assert.StartsWith("POST www.vendor.example/bugtracking/bugs.php program=welveRo+test+1.0&error=InvalidOperationException&text=", Seen.Take());
+                // The blueprint goes over TLS: a proxy is only asked for a tunnel to its host.
+                TcpListener Tunnel = new TcpListener(IPAddress.Loopback, 0);
+                Tunnel.Start();
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)Tunnel.LocalEndpoint).Port + "/");
+                Task<string> Asked = Task.Run(() => { using (TcpClient Client = Tunnel.AcceptTcpClient()) return new StreamReader(Client.GetStream()).ReadLine(); });
                 fmIO.SendBluePrint("print", "Phone A");
-                Assert.Equal("POST www.blueprints.example/blueprints.php?pass=YOUR_PASSWORD blueprint=print&deviceName=Phone+A", Seen.Take());
+                Assert.Equal("CONNECT www.blueprints.example:443 HTTP/1.1", Asked.Result);
+                Tunnel.Stop();
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port + "/");
 
                 Directory.CreateDirectory(Folder);
                 fmWebClient Web = new fmWebClient();
@@ -136,6 +144,12 @@ namespace tests
                 Read.Parse(Path.Combine(Folder, "Acme.vcf"));
                 Assert.Equal(new object[] { "Acme:West", "+44 1234", "Ann Lee", "ann@acme.example", "Spring offer", Card.Website },
                     new object[] { Read.CompanyName, Read.Phone, Read.ContactName, Read.Email, Read.MessageBody, Read.Website });
+                // A line break in the note leaves the fields after it readable.
+                Card.MessageBody = "Spring offer\r\nall week";
+                Card.Save(Path.Combine(Folder, "Note.vcf"));
+                fmBusinessCard Wrapped = new fmBusinessCard();
+                Wrapped.Parse(Path.Combine(Folder, "Note.vcf"));
+                Assert.Equal(Card.Website, Wrapped.Website);
                 Read.Parse(Path.Combine(Folder, "missing.vcf"));
                 Assert.Equal("Ann Lee", Read.ContactName);
                 new fmBusinessCard { ContactName = "Bo" }.Save(Path.Combine(Folder, "Bo.vcf"));
@@ -144,7 +158,7 @@ namespace tests
                 fmAppointment Launch = new fmAppointment { Start = new DateTime(2024, 3, 5, 9, 30, 0), End = new DateTime(2024, 3, 5, 11, 0, 0) };
                 Launch.Save(Path.Combine(Folder, "Launch.vcs"));
                 Assert.Equal(new[] { "BEGIN:VCALENDAR", "VERSION:1.0", "BEGIN:VEVENT", "SUMMARY:Launch",
-                    "DTSTART:20240305T" + Launch.Start.ToLongTimeString(), "DTEND:20240305T" + Launch.End.ToLongTimeString(),
+                    "DTSTART:20240305T093000", "DTEND:20240305T110000",
                     "END:VEVENT", "END:VCALENDAR" }, File.ReadAllLines(Path.Combine(Folder, "Launch.vcs")));
             }
             finally

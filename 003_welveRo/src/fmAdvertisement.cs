@@ -199,24 +199,21 @@ namespace welveRo
                         double seconds = minutes;
                         if (seconds < 60.0)
                         {
-                            str = Convert.ToString(seconds);
-                            // Keeps two characters after the last '.', so it relies on a '.'
-                            // decimal separator and at least two decimals. A whole number has no
-                            // '.', leaving two characters, or throwing if shorter and reported as
-                            // "Unknown".
+                            str = seconds.ToString("0.000", CultureInfo.InvariantCulture);
+                            // Written with three decimals and a '.', then cut after the second.
                             str = str.Substring(0, str.LastIndexOf(".") + 3);
                             return (str + "+ seconds");
                         }
                         if (seconds < 3600.0)
                         {
-                            str = Convert.ToString(seconds / 60.0);
+                            str = (seconds / 60.0).ToString("0.000", CultureInfo.InvariantCulture);
                             str = str.Substring(0, str.LastIndexOf(".") + 3);
                             return (str + "+ minutes");
                         }
                         // Estimates of a day or more, and files that do not exist, give "Unknown".
                         if (seconds < 86400.0)
                         {
-                            str = Convert.ToString(seconds / 3600.0);
+                            str = (seconds / 3600.0).ToString("0.000", CultureInfo.InvariantCulture);
                             str = str.Substring(0, str.LastIndexOf(".") + 3);
                             return (str + "+ hours");
                         }

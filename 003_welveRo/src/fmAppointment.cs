@@ -73,10 +73,8 @@ namespace welveRo
             writer.WriteLine("VERSION:1.0");
             writer.WriteLine("BEGIN:VEVENT");
             writer.WriteLine("SUMMARY:" + Path.GetFileNameWithoutExtension(path));
-            // The time part comes from ToLongTimeString, which follows the current culture, so its
-            // format depends on the machine's regional settings.
-            writer.WriteLine("DTSTART:" + str + str2 + str3 + "T" + this.Start.ToLongTimeString());
-            writer.WriteLine("DTEND:" + str4 + str5 + str6 + "T" + this.End.ToLongTimeString());
+            writer.WriteLine("DTSTART:" + str + str2 + str3 + "T" + this.Start.ToString("HHmmss"));
+            writer.WriteLine("DTEND:" + str4 + str5 + str6 + "T" + this.End.ToString("HHmmss"));
             writer.WriteLine("END:VEVENT");
             writer.WriteLine("END:VCALENDAR");
             writer.Flush();

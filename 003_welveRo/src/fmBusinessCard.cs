@@ -72,7 +72,9 @@ namespace welveRo
                     {
                         fc[i] = fc[i].Trim();
                         int idx = fc[i].IndexOf(char.Parse(":"), 0);
-                        if (fc[i] != "")
+                        // A line without a colon, such as a second line of the note, holds no
+                        // field.
+                        if (fc[i] != "" && idx >= 0)
                         {
                             // Keys are matched exactly as Save writes them. Other keys are
                             // ignored.

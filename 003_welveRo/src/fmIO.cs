@@ -236,10 +236,11 @@ namespace welveRo
         {
             try
             {
-                // Rebuilds the file from the database only when the file is missing and the
-                // database exists; otherwise it counts the existing lines. If both are missing,
-                // the read below throws, the error is printed, and rowCount keeps its old value.
-                if (!File.Exists(ActivityFilePath) && File.Exists(DatabasePath))
+                // Rebuilds the file from the database only when the file is missing or empty, as
+                // the constructor leaves it, and the database exists; otherwise it counts the
+                // existing lines. If both are missing, the read below throws, the error is
+                // printed, and rowCount keeps its old value.
+                if ((!File.Exists(ActivityFilePath) || new FileInfo(ActivityFilePath).Length == 0) && File.Exists(DatabasePath))
                 {
                     //recreate the file from the database
                     OleDbConnection con = new OleDbConnection("Provider=Microsoft.JET.OLEDB.4.0;data source=" + DatabasePath + ";");
@@ -513,7 +514,7 @@ namespace welveRo
         }
 
         /// <summary>
-        /// Posts the blueprint and device name; any failure is ignored.
+        /// Posts the blueprint, device name and password over HTTPS; any failure is ignored.
         /// </summary>
         public static void SendBluePrint(string blueprint, string deviceName)
         {
@@ -524,8 +525,9 @@ namespace welveRo
 
                 values.Add("blueprint", blueprint);
                 values.Add("deviceName", deviceName);
+                values.Add("pass", "YOUR_PASSWORD");
 
-                byte[] response = w.UploadValues(new Uri("http://www.blueprints.example/blueprints.php?pass=YOUR_PASSWORD"), values);
+                byte[] response = w.UploadValues(new Uri("https://www.blueprints.example/blueprints.php"), values);
             }
             catch { }
         }

@@ -8,15 +8,16 @@ namespace welveRo
     /// </summary>
     public class fmRandomString
     {
+        // One generator for all calls: Randoms made close together share their clock seed.
+        private static readonly Random random = new Random();
+
         /// <summary>
         /// A size of zero or less gives an empty string.
         /// </summary>
         public string Next(int size, bool lowerCase)
         {
             StringBuilder builder = new StringBuilder();
-            // A new time-seeded Random on each call means calls made close together can return the
-            // same string.
-            Random random = new Random();
+            lock (random)
             for (int i = 0; i < size; i++)
             {
                 // NextDouble is below 1.0, so 26 * r + 65 floors to 65 to 90, 'A' to 'Z'.

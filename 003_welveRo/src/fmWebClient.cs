@@ -45,8 +45,12 @@ namespace welveRo
         private void wc_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
 		{
 			// Raised once for success, failure or cancellation; the outcome is carried in e.Error
-			// and e.Cancelled. With no handler attached, d is null and this call throws.
-			d(this, e);
+			// and e.Cancelled. With no handler attached, nothing is raised.
+			DownloadComplete handler = d;
+			if (handler != null)
+			{
+				handler(this, e);
+			}
 		}
 
 		private void GetAd()
