@@ -165,11 +165,11 @@ namespace wclnet
         {
             if (Stream == null)
                 throw new NullReferenceException("Stream");
-            System.IO.MemoryStream ffCopy = new System.IO.MemoryStream();
-            Stream.CopyTo(ffCopy);
-            Array ffTemp = ffCopy.ToArray();
+            System.IO.MemoryStream Copy = new System.IO.MemoryStream();
+            Stream.CopyTo(Copy);
+            Array Data = Copy.ToArray();
             // The byte array is passed by reference as the interop signature requires.
-            FClient.Put(ObjectName, ref ffTemp);
+            FClient.Put(ObjectName, ref Data);
         }
         public void SetPath(String ObjectName)
         {

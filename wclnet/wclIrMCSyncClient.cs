@@ -138,11 +138,11 @@ namespace wclnet
         {
             if (Stream == null)
                 throw new NullReferenceException("Stream");
-            System.IO.MemoryStream ffCopy = new System.IO.MemoryStream();
-            Stream.CopyTo(ffCopy);
-            Array ffTemp = ffCopy.ToArray();
+            System.IO.MemoryStream Copy = new System.IO.MemoryStream();
+            Stream.CopyTo(Copy);
+            Array Data = Copy.ToArray();
             // The array goes by reference because the interop signature declares it that way.
-            FClient.Put((wclIrMCSyncObjectx)AObject, ref ffTemp);
+            FClient.Put((wclIrMCSyncObjectx)AObject, ref Data);
         }
         public Boolean Connected
         {

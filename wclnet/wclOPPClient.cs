@@ -194,12 +194,12 @@ namespace wclnet
             // A null stream raises NullReferenceException rather than an argument exception.
             if (Stream == null)
                 throw new NullReferenceException("Stream");
-            System.IO.MemoryStream ffCopy = new System.IO.MemoryStream();
-            Stream.CopyTo(ffCopy);
-            Array ffTemp = ffCopy.ToArray();
+            System.IO.MemoryStream Copy = new System.IO.MemoryStream();
+            Stream.CopyTo(Copy);
+            Array Data = Copy.ToArray();
             // The interop signature declares the byte array as ref, so it goes through a local of
             // type Array.
-            FClient.Put(ObjectName, ref ffTemp);
+            FClient.Put(ObjectName, ref Data);
         }
         public int ConnectTimeOut
         {
