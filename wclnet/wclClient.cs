@@ -69,9 +69,9 @@ namespace wclnet
         public wclClient()
 		{
 			FClient = new wclClientxClass();
-			IConnectionPointContainer cp = (IConnectionPointContainer)FClient;
-			Guid tmp = typeof(IwclClientxEvents).GUID;
-			cp.FindConnectionPoint(ref tmp, out FConnectionPoint);
+			IConnectionPointContainer container = (IConnectionPointContainer)FClient;
+			Guid guid = typeof(IwclClientxEvents).GUID;
+			container.FindConnectionPoint(ref guid, out FConnectionPoint);
 			FConnectionPoint.Advise(this, out FCookie);
 		}
 

@@ -270,9 +270,9 @@ namespace wclnet
 		public wclProximitySender()
 		{
 			FSender = new wclProximitySenderxClass();
-			IConnectionPointContainer cp = (IConnectionPointContainer)FSender;
-			Guid tmp = typeof(IwclProximitySenderxEvents).GUID;
-			cp.FindConnectionPoint(ref tmp, out FConnectionPoint);
+			IConnectionPointContainer container = (IConnectionPointContainer)FSender;
+			Guid guid = typeof(IwclProximitySenderxEvents).GUID;
+			container.FindConnectionPoint(ref guid, out FConnectionPoint);
 			// FCookie keeps the cookie Advise returns; it stays -1 only if Advise does not
 			// complete.
 			FConnectionPoint.Advise(this, out FCookie);
@@ -302,9 +302,9 @@ namespace wclnet
 			{
 				// Each read returns a fresh wrapper around the COM radio, so two reads give
 				// distinct .NET objects; null maps to null.
-				wclBluetoothRadiox tmp = FSender.Radio;
-				if (tmp != null)
-					return new wclBluetoothRadio(tmp);
+				wclBluetoothRadiox radio = FSender.Radio;
+				if (radio != null)
+					return new wclBluetoothRadio(radio);
 				else
 					return null;
 			}

@@ -29,9 +29,9 @@ namespace wclnet
 		public wclSerialPortMonitor()
 		{
 			FMonitor = new wclSerialPortMonitorxClass();
-			IConnectionPointContainer cp = (IConnectionPointContainer)FMonitor;
-			Guid tmp = typeof(IwclSerialPortMonitorxEvents).GUID;
-			cp.FindConnectionPoint(ref tmp, out FConnectionPoint);
+			IConnectionPointContainer container = (IConnectionPointContainer)FMonitor;
+			Guid guid = typeof(IwclSerialPortMonitorxEvents).GUID;
+			container.FindConnectionPoint(ref guid, out FConnectionPoint);
 			FConnectionPoint.Advise(this, out FCookie);
 		}
 

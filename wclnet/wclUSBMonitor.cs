@@ -64,9 +64,9 @@ namespace wclnet
         public wclUSBMonitor()
         {
             FMonitor = new wclUSBMonitorxClass();
-            IConnectionPointContainer cp = (IConnectionPointContainer)FMonitor;
-            Guid tmp = typeof(IwclUSBMonitorxEvents).GUID;
-            cp.FindConnectionPoint(ref tmp, out FConnectionPoint);
+            IConnectionPointContainer container = (IConnectionPointContainer)FMonitor;
+            Guid guid = typeof(IwclUSBMonitorxEvents).GUID;
+            container.FindConnectionPoint(ref guid, out FConnectionPoint);
             FConnectionPoint.Advise(this, out FCookie);
         }
 
