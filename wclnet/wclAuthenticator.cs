@@ -54,7 +54,7 @@ namespace wclnet
 
             // The event sink is registered here, so events can arrive as soon as the constructor
             // returns, even before Open is called.
-            IConnectionPointContainer container = (IConnectionPointContainer)(object)FAuth;
+            IConnectionPointContainer container = (IConnectionPointContainer)FAuth;
             Guid guid = typeof(WCLX.IwclAuthenticatorxEvents).GUID;
             container.FindConnectionPoint(ref guid, out FConnectionPoint);
             // Advise keeps a reference to this object on the COM side, tying its lifetime to
@@ -81,7 +81,7 @@ namespace wclnet
         {
             get
             {
-                WCLX.wclBluetoothRadiox rd = (WCLX.wclBluetoothRadiox)FAuth.Radio;
+                WCLX.wclBluetoothRadiox rd = FAuth.Radio;
                 if (rd != null)
                     return new wclBluetoothRadio(rd);
                 return null;
@@ -91,7 +91,7 @@ namespace wclnet
                 if (value != null)
                     FAuth.Radio = (value.FRadio);
                 else
-                    FAuth.Radio = ((WCLX.wclBluetoothRadiox)null);
+                    FAuth.Radio = null;
             }
         }
 

@@ -250,7 +250,7 @@ namespace wclnet
 			ICPC.FindConnectionPoint( ref CPType, out FConnectionPoint );
 			// Advise must follow FindConnectionPoint; the returned cookie is the only handle for a
 			// later Unadvise.
-			FConnectionPoint.Advise( (IwclBluetoothDiscoveryxEvents)this, out FCookie );
+			FConnectionPoint.Advise( this, out FCookie );
 		}
 
 		public wclBluetoothRadios EnumRadios()

@@ -92,7 +92,7 @@ namespace wclnet
         {
             get 
             {
-                WCLX.wclBluetoothRadiox rd = (WCLX.wclBluetoothRadiox)FParams.Radio;
+                WCLX.wclBluetoothRadiox rd = FParams.Radio;
                 if (rd != null)
                     return new wclBluetoothRadio(rd);
                 return null;
@@ -104,7 +104,7 @@ namespace wclnet
                 if (value != null)
                     FParams.Radio = (value.FRadio);
                 else
-                    FParams.Radio = ((WCLX.wclBluetoothRadiox)null);
+                    FParams.Radio = null;
             }
         }
 
@@ -112,7 +112,7 @@ namespace wclnet
         {
             get { return FParams.Service; }
             // The Guid is passed as is; the GUID fields in wclUUIDs are the usual values for it.
-            set { FParams.Service = (Guid)(value); }
+            set { FParams.Service = value; }
         }
 
         public string ServiceName
