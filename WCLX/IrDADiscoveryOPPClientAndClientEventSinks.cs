@@ -45,7 +45,7 @@ namespace WCLX {
         }
     }
 
-    internal sealed partial class IwclIrDADiscoveryxEvents_EventProvider : IwclIrDADiscoveryxEvents_Event, IDisposable {
+    internal sealed class IwclIrDADiscoveryxEvents_EventProvider : IwclIrDADiscoveryxEvents_Event, IDisposable {
 
         private IConnectionPointContainer m_ConnectionPointContainer;
 
@@ -269,7 +269,7 @@ namespace WCLX {
         }
     }
 
-    internal sealed partial class IwclOPPClientxEvents_EventProvider : IwclOPPClientxEvents_Event, IDisposable {
+    internal sealed class IwclOPPClientxEvents_EventProvider : IwclOPPClientxEvents_Event, IDisposable {
 
         private IConnectionPointContainer m_ConnectionPointContainer;
 
@@ -576,7 +576,7 @@ namespace WCLX {
         }
     }
 
-    internal sealed partial class IwclClientxEvents_EventProvider : IwclClientxEvents_Event, IDisposable {
+    internal sealed class IwclClientxEvents_EventProvider : IwclClientxEvents_Event, IDisposable {
 
         private IConnectionPointContainer m_ConnectionPointContainer;
 

@@ -5,7 +5,7 @@ namespace WCLX
     using System.Runtime.InteropServices.ComTypes;
     using System;
 
-    internal sealed partial class IwclProximitySenderxEvents_EventProvider : IwclProximitySenderxEvents_Event, IDisposable
+    internal sealed class IwclProximitySenderxEvents_EventProvider : IwclProximitySenderxEvents_Event, IDisposable
     {
         /// <summary>
         /// The source object is held only as IConnectionPointContainer. It is not asked for a

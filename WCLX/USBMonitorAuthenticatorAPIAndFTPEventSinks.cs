@@ -51,7 +51,7 @@ namespace WCLX
         }
     }
 
-    internal sealed partial class IwclUSBMonitorxEvents_EventProvider : IwclUSBMonitorxEvents_Event, IDisposable
+    internal sealed class IwclUSBMonitorxEvents_EventProvider : IwclUSBMonitorxEvents_Event, IDisposable
     {
         /// <summary>
         /// The connection point and the sink list exist only while at least one handler is
@@ -295,7 +295,7 @@ namespace WCLX
         }
     }
 
-    internal sealed partial class IwclAuthenticatorxEvents_EventProvider : IwclAuthenticatorxEvents_Event, IDisposable
+    internal sealed class IwclAuthenticatorxEvents_EventProvider : IwclAuthenticatorxEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
@@ -580,7 +580,7 @@ namespace WCLX
         }
     }
 
-    internal sealed partial class IwclAPIxEvents_EventProvider : IwclAPIxEvents_Event, IDisposable
+    internal sealed class IwclAPIxEvents_EventProvider : IwclAPIxEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
