@@ -29,32 +29,32 @@ namespace WCLX
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
-            System.Guid temp_Guid;
-            byte[] crazyarray = new byte[16];
-            crazyarray[0] = 250;
-            crazyarray[1] = 167;
-            crazyarray[2] = 253;
-            crazyarray[3] = 159;
-            crazyarray[4] = 240;
-            crazyarray[5] = 162;
-            crazyarray[6] = 252;
-            crazyarray[7] = 72;
-            crazyarray[8] = 165;
-            crazyarray[9] = 54;
-            crazyarray[10] = 200;
-            crazyarray[11] = 34;
-            crazyarray[12] = 135;
-            crazyarray[13] = 174;
-            crazyarray[14] = 245;
-            crazyarray[15] = 114;
+            System.Guid eventsIid;
+            byte[] eventsIidBytes = new byte[16];
+            eventsIidBytes[0] = 250;
+            eventsIidBytes[1] = 167;
+            eventsIidBytes[2] = 253;
+            eventsIidBytes[3] = 159;
+            eventsIidBytes[4] = 240;
+            eventsIidBytes[5] = 162;
+            eventsIidBytes[6] = 252;
+            eventsIidBytes[7] = 72;
+            eventsIidBytes[8] = 165;
+            eventsIidBytes[9] = 54;
+            eventsIidBytes[10] = 200;
+            eventsIidBytes[11] = 34;
+            eventsIidBytes[12] = 135;
+            eventsIidBytes[13] = 174;
+            eventsIidBytes[14] = 245;
+            eventsIidBytes[15] = 114;
             // A 16-byte array is required here. System.Guid reads the first three groups of the
             // array little-endian, so the array does not list the bytes in the order of the usual
             // string form.
-            temp_Guid = new System.Guid(crazyarray);
+            eventsIid = new System.Guid(eventsIidBytes);
             // The container is asked for the connection point of the outgoing interface with this
             // identifier and returns it in cp.
-            m_ConnectionPointContainer.FindConnectionPoint(ref temp_Guid, out cp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out cp);
+            m_ConnectionPoint = cp;
             // A new, empty list is created with every new connection point. Both are null before
             // the first add and after the last remove, and they are set and cleared together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -590,31 +590,31 @@ namespace WCLX
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
-            System.Guid temp_Guid;
-            byte[] crazyarray = new byte[16];
-            crazyarray[0] = 76;
-            crazyarray[1] = 64;
-            crazyarray[2] = 163;
-            crazyarray[3] = 14;
-            crazyarray[4] = 55;
-            crazyarray[5] = 97;
-            crazyarray[6] = 244;
-            crazyarray[7] = 68;
-            crazyarray[8] = 172;
-            crazyarray[9] = 105;
-            crazyarray[10] = 43;
-            crazyarray[11] = 63;
-            crazyarray[12] = 109;
-            crazyarray[13] = 31;
-            crazyarray[14] = 77;
-            crazyarray[15] = 188;
+            System.Guid eventsIid;
+            byte[] eventsIidBytes = new byte[16];
+            eventsIidBytes[0] = 76;
+            eventsIidBytes[1] = 64;
+            eventsIidBytes[2] = 163;
+            eventsIidBytes[3] = 14;
+            eventsIidBytes[4] = 55;
+            eventsIidBytes[5] = 97;
+            eventsIidBytes[6] = 244;
+            eventsIidBytes[7] = 68;
+            eventsIidBytes[8] = 172;
+            eventsIidBytes[9] = 105;
+            eventsIidBytes[10] = 43;
+            eventsIidBytes[11] = 63;
+            eventsIidBytes[12] = 109;
+            eventsIidBytes[13] = 31;
+            eventsIidBytes[14] = 77;
+            eventsIidBytes[15] = 188;
             // As in the other provider, the array must be exactly 16 bytes, and its first three
             // groups are read little-endian.
-            temp_Guid = new System.Guid(crazyarray);
+            eventsIid = new System.Guid(eventsIidBytes);
             // The connection point for the device-info client's outgoing interface is found
             // through the container given to the constructor.
-            m_ConnectionPointContainer.FindConnectionPoint(ref temp_Guid, out cp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out cp);
+            m_ConnectionPoint = cp;
             // The list is created together with the connection point, and the remove methods null
             // it together with the connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
