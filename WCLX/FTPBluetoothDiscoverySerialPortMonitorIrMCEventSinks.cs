@@ -73,7 +73,7 @@ namespace WCLX {
             // If this call throws, m_ConnectionPoint stays null, so the next add retries the
             // lookup.
             m_ConnectionPointContainer.FindConnectionPoint(ref TempGUID, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             // The list is created together with the connection point. Whenever Init has set
             // m_ConnectionPoint, the list exists too.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -481,7 +481,7 @@ namespace WCLX {
                         170, 63, 119, 153, 198, 193, 158, 65, 178, 164, 92, 233, 14, 130, 214, 42});
             // If this call throws, m_ConnectionPoint stays null and the next add retries.
             m_ConnectionPointContainer.FindConnectionPoint(ref TempGUID, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -688,7 +688,7 @@ namespace WCLX {
             System.Guid TempGUID = new System.Guid(new byte[] {
                         44, 78, 34, 0, 221, 7, 244, 71, 190, 168, 161, 137, 203, 84, 19, 90});
             m_ConnectionPointContainer.FindConnectionPoint(ref TempGUID, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

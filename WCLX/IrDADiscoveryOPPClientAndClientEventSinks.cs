@@ -54,13 +54,13 @@ namespace WCLX {
         private IConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            IConnectionPoint tmp = null;
+            IConnectionPoint cp = null;
             // This GUID must be the IID of the events interface this provider serves.
             // FindConnectionPoint looks the connection point up by it and throws if the container
             // has none, which leaves the list uncreated.
-            Guid mostDerivedInterface = new System.Guid("d9b5f901-dafe-49f3-a405-ea10049ce036");
-            m_ConnectionPointContainer.FindConnectionPoint(ref mostDerivedInterface, out tmp);
-            m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            Guid eventsIid = new System.Guid("d9b5f901-dafe-49f3-a405-ea10049ce036");
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out cp);
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -278,12 +278,12 @@ namespace WCLX {
         private IConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            IConnectionPoint tmp = null;
+            IConnectionPoint cp = null;
             // IID of the transfer-client events interface. All five events share this one
             // connection point.
-            Guid mostDerivedInterface = new System.Guid("fdb46744-0167-46cb-a5aa-2e2e018363e8");
-            m_ConnectionPointContainer.FindConnectionPoint(ref mostDerivedInterface, out tmp);
-            m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            Guid eventsIid = new System.Guid("fdb46744-0167-46cb-a5aa-2e2e018363e8");
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out cp);
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -585,12 +585,12 @@ namespace WCLX {
         private IConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            IConnectionPoint tmp = null;
+            IConnectionPoint cp = null;
             // IID of the client events interface. Connect, Disconnect and Data all share this one
             // connection point.
-            Guid mostDerivedInterface = new System.Guid("0a4b006e-476c-412d-adba-add0fc4c7dc7");
-            m_ConnectionPointContainer.FindConnectionPoint(ref mostDerivedInterface, out tmp);
-            m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            Guid eventsIid = new System.Guid("0a4b006e-476c-412d-adba-add0fc4c7dc7");
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out cp);
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -35,12 +35,12 @@ namespace WCLX
             // This interface ID selects which connection point the container returns. It has to
             // match the outgoing interface the sink helper implements, or FindConnectionPoint
             // fails.
-            Guid iIDConnectionPoint = new Guid(new byte[] { 0xf8, 0x2f, 0x43, 0x8b, 13, 0xbc, 0xf6, 0x43, 0xa6, 0x5d, 0x7b, 0x4c, 0x49, 0xb7, 0xbc, 0x90 });
+            Guid eventsIid = new Guid(new byte[] { 0xf8, 0x2f, 0x43, 0x8b, 13, 0xbc, 0xf6, 0x43, 0xa6, 0x5d, 0x7b, 0x4c, 0x49, 0xb7, 0xbc, 0x90 });
             // The ComTypes signature returns void, so a failing HRESULT surfaces as an exception.
             // Then m_ConnectionPoint stays null, no list is created, and the next add tries Init
             // again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iIDConnectionPoint, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out point);
+            this.m_ConnectionPoint = point;
             // A new list is made on each Init. Helpers from before a release are already gone from
             // it, because the release only happens after the last one was removed.
             this.m_aEventSinkHelpers = new ArrayList();
