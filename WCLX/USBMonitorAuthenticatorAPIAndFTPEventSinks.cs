@@ -77,7 +77,7 @@ namespace WCLX
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_Plugged(IwclUSBMonitorxEvents_PluggedEventHandler P1)
+        public void add_Plugged(IwclUSBMonitorxEvents_PluggedEventHandler handler)
         {
             // Locks on the provider instance itself. The add_ and remove_ methods for every event
             // share this lock, so the list and the connection point are never changed
@@ -97,7 +97,7 @@ namespace WCLX
                 // absorb that. If Advise throws, the sink is never added to the list.
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_PluggedDelegate = P1;
+                tmpSinkHelper.m_PluggedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -106,7 +106,7 @@ namespace WCLX
             }
         }
 
-        public void remove_Plugged(IwclUSBMonitorxEvents_PluggedEventHandler P1)
+        public void remove_Plugged(IwclUSBMonitorxEvents_PluggedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -123,7 +123,7 @@ namespace WCLX
                         // carries one delegate and leaves the other slots null. Those slots fail
                         // this test, so removing a Plugged handler never touches an Unplugged
                         // sink.
-                        if (tmpEventSinkHelper.m_PluggedDelegate != null && tmpEventSinkHelper.m_PluggedDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_PluggedDelegate != null && tmpEventSinkHelper.m_PluggedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -155,7 +155,7 @@ namespace WCLX
             }
         }
 
-        public void add_Unplugged(IwclUSBMonitorxEvents_UnpluggedEventHandler P1)
+        public void add_Unplugged(IwclUSBMonitorxEvents_UnpluggedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -166,7 +166,7 @@ namespace WCLX
                 int cookie = 0;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_UnpluggedDelegate = P1;
+                tmpSinkHelper.m_UnpluggedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -175,7 +175,7 @@ namespace WCLX
             }
         }
 
-        public void remove_Unplugged(IwclUSBMonitorxEvents_UnpluggedEventHandler P1)
+        public void remove_Unplugged(IwclUSBMonitorxEvents_UnpluggedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -184,7 +184,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclUSBMonitorxEvents_SinkHelper tmpEventSinkHelper = (IwclUSBMonitorxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_UnpluggedDelegate != null && tmpEventSinkHelper.m_UnpluggedDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_UnpluggedDelegate != null && tmpEventSinkHelper.m_UnpluggedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -310,7 +310,7 @@ namespace WCLX
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_Close(IwclAuthenticatorxEvents_CloseEventHandler P1)
+        public void add_Close(IwclAuthenticatorxEvents_CloseEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -323,7 +323,7 @@ namespace WCLX
                 // early callback.
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_CloseDelegate = P1;
+                tmpSinkHelper.m_CloseDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -332,7 +332,7 @@ namespace WCLX
             }
         }
 
-        public void remove_Close(IwclAuthenticatorxEvents_CloseEventHandler P1)
+        public void remove_Close(IwclAuthenticatorxEvents_CloseEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -341,7 +341,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclAuthenticatorxEvents_SinkHelper tmpEventSinkHelper = (IwclAuthenticatorxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_CloseDelegate != null && tmpEventSinkHelper.m_CloseDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_CloseDelegate != null && tmpEventSinkHelper.m_CloseDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -363,7 +363,7 @@ namespace WCLX
             }
         }
 
-        public void add_Open(IwclAuthenticatorxEvents_OpenEventHandler P1)
+        public void add_Open(IwclAuthenticatorxEvents_OpenEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -374,7 +374,7 @@ namespace WCLX
                 int cookie = 0;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_OpenDelegate = P1;
+                tmpSinkHelper.m_OpenDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -383,7 +383,7 @@ namespace WCLX
             }
         }
 
-        public void remove_Open(IwclAuthenticatorxEvents_OpenEventHandler P1)
+        public void remove_Open(IwclAuthenticatorxEvents_OpenEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -392,7 +392,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclAuthenticatorxEvents_SinkHelper tmpEventSinkHelper = (IwclAuthenticatorxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_OpenDelegate != null && tmpEventSinkHelper.m_OpenDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_OpenDelegate != null && tmpEventSinkHelper.m_OpenDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -412,7 +412,7 @@ namespace WCLX
             }
         }
 
-        public void add_PinRequest(IwclAuthenticatorxEvents_PinRequestEventHandler P1)
+        public void add_PinRequest(IwclAuthenticatorxEvents_PinRequestEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -423,7 +423,7 @@ namespace WCLX
                 int cookie = 0;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_PinRequestDelegate = P1;
+                tmpSinkHelper.m_PinRequestDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -432,7 +432,7 @@ namespace WCLX
             }
         }
 
-        public void remove_PinRequest(IwclAuthenticatorxEvents_PinRequestEventHandler P1)
+        public void remove_PinRequest(IwclAuthenticatorxEvents_PinRequestEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -441,7 +441,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclAuthenticatorxEvents_SinkHelper tmpEventSinkHelper = (IwclAuthenticatorxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_PinRequestDelegate != null && tmpEventSinkHelper.m_PinRequestDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_PinRequestDelegate != null && tmpEventSinkHelper.m_PinRequestDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -461,7 +461,7 @@ namespace WCLX
             }
         }
 
-        public void add_Complete(IwclAuthenticatorxEvents_CompleteEventHandler P1)
+        public void add_Complete(IwclAuthenticatorxEvents_CompleteEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -472,7 +472,7 @@ namespace WCLX
                 int cookie = 0;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_CompleteDelegate = P1;
+                tmpSinkHelper.m_CompleteDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -481,7 +481,7 @@ namespace WCLX
             }
         }
 
-        public void remove_Complete(IwclAuthenticatorxEvents_CompleteEventHandler P1)
+        public void remove_Complete(IwclAuthenticatorxEvents_CompleteEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -490,7 +490,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclAuthenticatorxEvents_SinkHelper tmpEventSinkHelper = (IwclAuthenticatorxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_CompleteDelegate != null && tmpEventSinkHelper.m_CompleteDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_CompleteDelegate != null && tmpEventSinkHelper.m_CompleteDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -595,7 +595,7 @@ namespace WCLX
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnChanged(IwclAPIxEvents_OnChangedEventHandler P1)
+        public void add_OnChanged(IwclAPIxEvents_OnChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -608,7 +608,7 @@ namespace WCLX
                 // the delegate.
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_OnChangedDelegate = P1;
+                tmpSinkHelper.m_OnChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -617,7 +617,7 @@ namespace WCLX
             }
         }
 
-        public void remove_OnChanged(IwclAPIxEvents_OnChangedEventHandler P1)
+        public void remove_OnChanged(IwclAPIxEvents_OnChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -626,7 +626,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclAPIxEvents_SinkHelper tmpEventSinkHelper = (IwclAPIxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_OnChangedDelegate != null && tmpEventSinkHelper.m_OnChangedDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_OnChangedDelegate != null && tmpEventSinkHelper.m_OnChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -648,7 +648,7 @@ namespace WCLX
             }
         }
 
-        public void add_OnLoaded(IwclAPIxEvents_OnLoadedEventHandler P1)
+        public void add_OnLoaded(IwclAPIxEvents_OnLoadedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -659,7 +659,7 @@ namespace WCLX
                 int cookie = 0;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_OnLoadedDelegate = P1;
+                tmpSinkHelper.m_OnLoadedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -668,7 +668,7 @@ namespace WCLX
             }
         }
 
-        public void remove_OnLoaded(IwclAPIxEvents_OnLoadedEventHandler P1)
+        public void remove_OnLoaded(IwclAPIxEvents_OnLoadedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -677,7 +677,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclAPIxEvents_SinkHelper tmpEventSinkHelper = (IwclAPIxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_OnLoadedDelegate != null && tmpEventSinkHelper.m_OnLoadedDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_OnLoadedDelegate != null && tmpEventSinkHelper.m_OnLoadedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
@@ -697,7 +697,7 @@ namespace WCLX
             }
         }
 
-        public void add_OnUnloaded(IwclAPIxEvents_OnUnloadedEventHandler P1)
+        public void add_OnUnloaded(IwclAPIxEvents_OnUnloadedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -708,7 +708,7 @@ namespace WCLX
                 int cookie = 0;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
                 tmpSinkHelper.m_dwCookie = cookie;
-                tmpSinkHelper.m_OnUnloadedDelegate = P1;
+                tmpSinkHelper.m_OnUnloadedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
             finally
@@ -717,7 +717,7 @@ namespace WCLX
             }
         }
 
-        public void remove_OnUnloaded(IwclAPIxEvents_OnUnloadedEventHandler P1)
+        public void remove_OnUnloaded(IwclAPIxEvents_OnUnloadedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -726,7 +726,7 @@ namespace WCLX
                     for (int i = 0, n = m_aEventSinkHelpers.Count; i < n; i++)
                     {
                         IwclAPIxEvents_SinkHelper tmpEventSinkHelper = (IwclAPIxEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (tmpEventSinkHelper.m_OnUnloadedDelegate != null && tmpEventSinkHelper.m_OnUnloadedDelegate.Equals(P1))
+                        if (tmpEventSinkHelper.m_OnUnloadedDelegate != null && tmpEventSinkHelper.m_OnUnloadedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
