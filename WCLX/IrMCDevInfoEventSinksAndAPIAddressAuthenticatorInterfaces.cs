@@ -1133,7 +1133,7 @@ namespace WCLX
     /// Defines a COM API interface.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("8A6435FA-1351-468C-911A-B1A593A97442")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IwclAPIx
     {
@@ -1155,8 +1155,8 @@ namespace WCLX
     /// Defines an event interface for the 'wclAPIx' class.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("11618BE3-BCBD-4B51-BF22-46B152B5EFD4")]
-    [global::System.Runtime.InteropServices.InterfaceType(2)]
-    [global::System.Runtime.InteropServices.TypeLibType((short)(4096 | 4096))]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IwclAPIxEvents
     {
@@ -1208,7 +1208,7 @@ namespace WCLX
     /// Defines a COM interface that contains a collection of Bluetooth address types.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("C734F547-C87F-4A45-B689-C68F894C742B")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IwclAddressAttributesx
     {
@@ -1242,7 +1242,7 @@ namespace WCLX
     /// Defines a COM interface that contains an address record.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("4D2DCF91-F7B9-4E5F-9F26-42DF857B7623")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IwclAddressRecx
     {
@@ -1311,7 +1311,7 @@ namespace WCLX
     /// Defines a COM authenticator interface.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("BE05AAC7-43FF-4972-ACF4-CA8A106E432A")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IwclAuthenticatorx
     {
@@ -1333,8 +1333,8 @@ namespace WCLX
     /// Defines an event interface for the authenticator.
     /// </summary>
     [global::System.Runtime.InteropServices.Guid("FD5F9B2F-D5FE-49D4-AD6E-53746B2320FB")]
-    [global::System.Runtime.InteropServices.InterfaceType(2)]
-    [global::System.Runtime.InteropServices.TypeLibType((short)(4096 | 4096))]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IwclAuthenticatorxEvents
     {

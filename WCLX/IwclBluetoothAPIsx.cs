@@ -9,7 +9,7 @@ namespace WCLX
 	/// IDispatch.
 	/// </summary>
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("7FD2BA1D-60C4-4450-886D-8CB05A21D241")]
 	public interface IwclBluetoothAPIsx
 	{

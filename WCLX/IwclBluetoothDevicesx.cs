@@ -9,7 +9,7 @@ namespace WCLX
 	/// </summary>
 	[ComImport]
 	[Guid("9DC70C67-1C91-4B03-8067-DAAAC55380B8")]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclBluetoothDevicesx
 	{
 		/// <summary>

@@ -9,7 +9,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("D1073774-1FB4-4D96-A812-3D6CD592F40A")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclBluetoothDevicex
 	{
 		/// <summary>

@@ -8,7 +8,7 @@ namespace WCLX
 	/// Entry point for radio enumeration and device discovery.
 	/// </summary>
 	[Guid("55C0C56B-3560-4475-A44C-D69A7FC93314")]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface IwclBluetoothDiscoveryx
 	{

@@ -8,7 +8,7 @@ namespace WCLX
     /// </summary>
     [Guid("CD976034-F00E-4B19-9C47-FCE94B0723E6")]
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IwclBluetoothServicesx
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace WCLX
     /// </summary>
     [Guid("B03B9AA7-A6CF-4892-A2BF-086135CC18EC")]
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IwclBluetoothServicex
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace WCLX
     /// </summary>
     [Guid("53A020BF-FE44-45DF-8FAC-BB8FDCD88C56")]
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IwclBusinessInfox
     {
         /// <summary>

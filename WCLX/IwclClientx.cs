@@ -8,7 +8,7 @@ namespace WCLX
     /// Serial-style client connection.
     /// </summary>
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("8331CF9C-3C5B-4437-BF60-671318A1FCD2")]
     public interface IwclClientx
     {

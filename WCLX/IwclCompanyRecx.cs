@@ -9,7 +9,7 @@ namespace WCLX
     /// </summary>
     [Guid("2448C871-0622-4974-AC02-1A61DA3A2938")]
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IwclCompanyRecx
     {
         /// <summary>

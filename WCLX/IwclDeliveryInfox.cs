@@ -7,7 +7,7 @@ namespace WCLX
     /// <summary>
     /// Dual interface for a delivery-info record.
     /// </summary>
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("67F34F8A-F63B-4FB3-AA2D-3DD60F0B2404")]
     [ComImport]
     public interface IwclDeliveryInfox

@@ -8,7 +8,7 @@ namespace WCLX
     /// Client that queries phone device information.
     /// </summary>
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("F0BC2D31-E783-49B3-A735-C048FD384EC7")]
     public interface IwclDevInfoClientx
     {

@@ -8,7 +8,7 @@ namespace WCLX
     /// Dual interface for an email record.
     /// </summary>
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("BA54A7D6-65D0-4FDB-ACF1-0F0885F97CB5")]
     public interface IwclEmailRecx
     {

@@ -7,7 +7,7 @@ namespace WCLX
     /// <summary>
     /// Dual interface for an explanatory-info record.
     /// </summary>
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("A4167622-0C84-4D7D-9B1F-9AE23C48CEFD")]
     [ComImport]
     public interface IwclExplanatoryInfox

@@ -9,7 +9,7 @@ namespace WCLX
     /// </summary>
     [ComImport]
     [Guid("62C88218-33E9-4FEB-9244-0D320B8CC99C")]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IwclFTPClientx
     {
         /// <summary>

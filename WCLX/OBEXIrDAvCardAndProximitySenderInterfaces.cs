@@ -26,7 +26,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("9B4D207F-EE6A-4B2B-9BA1-B11AEDB539CB")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclFileSystemObjectPermissionsx {
         /// <summary>
         /// Returns whether a given permission is contained in the set.
@@ -67,7 +67,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("B4637FE8-4D2C-4094-8EFA-F2CBDCD32490")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclFileSystemObjectsx {
         /// <summary>
         /// Adds an object to the list. Returns an index of the added object.
@@ -122,7 +122,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("F539E1F0-CFB2-4E01-9DEA-5B53BA3FF608")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclFileSystemObjectx {
         /// <summary>
         /// Copies values of the subject.
@@ -164,7 +164,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("FF9531AD-2A34-48C9-8F92-0D538639B3B7")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclIdentificationx {
         /// <summary>
         /// Clears all values.
@@ -193,7 +193,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("17907CFA-DF03-4858-ADA8-D4080D2F7706")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclIrDADevicesx {
         /// <summary>
         /// Adds an device to the list. Returns an index of the added device.
@@ -247,7 +247,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("29B53F27-4597-4347-9EE3-05C13D9BB9A0")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclIrDADevicex {
         /// <summary>
         /// Copies values of the subject.
@@ -288,7 +288,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("1D2C188A-432C-416B-8E69-3AABB5EC047F")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclIrDADiscoveryx {
         /// <summary>
         /// Starts IrDA discovery.
@@ -312,8 +312,8 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("D9B5F901-DAFE-49F3-A405-EA10049CE036")]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclIrDADiscoveryxEvents {
         /// <summary>
         /// Raised by the component through DispId 201 when IrDA discovery begins.
@@ -351,7 +351,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("17EE9835-C2C6-4F87-AC5F-AB7764752BE0")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclIrMCSyncClientx {
         /// <summary>
         /// Opens sync client
@@ -399,8 +399,8 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("9FFDA7FA-A2F0-48FC-A536-C82287AEF572")]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclIrMCSyncClientxEvents {
         /// <summary>
         /// DispId 201. Result is an int status, and the received object comes as an array. The
@@ -492,7 +492,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("97E95881-60C5-41E9-942F-D17704EBB55B")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclNameRecx {
         /// <summary>
         /// Clears all values.
@@ -539,7 +539,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("9CAD5EAA-313A-4968-9304-41144271BE40")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclOPPClientx {
         /// <summary>
         /// Terminates data exchange.
@@ -578,8 +578,8 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("FDB46744-0167-46CB-A5AA-2E2E018363E8")]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclOPPClientxEvents {
         /// <summary>
         /// DispId 201. Reports the status and the finished OBEX operation.
@@ -655,7 +655,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("85826700-7CC4-4CD1-BBC3-493544DAC046")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclPhoneAttributesx {
         /// <summary>
         /// Adds a phone type to the set.
@@ -694,7 +694,7 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("5C798BBA-E7DB-40A6-AF4A-E996D6042C2B")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclPhoneRecx {
         /// <summary>
         /// Clears all values.
@@ -718,7 +718,7 @@ namespace WCLX {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("4CE46D04-C8A2-48D9-9F2E-E9F2C01DB88E")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclProximitySenderx {
         /// <summary>
         /// Starts the Proximity Sender component.
@@ -743,8 +743,8 @@ namespace WCLX {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("8B432FF8-BC0D-43F6-A65D-7B4C49B7BC90")]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IwclProximitySenderxEvents {
         /// <summary>
         /// On this event you may reject device to talk with device.

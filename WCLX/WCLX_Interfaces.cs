@@ -9,7 +9,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("60013CE2-57E9-4CA0-BB1E-3B254FBF6AD4")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclSerialPortx
 	{
 		/// <summary>
@@ -54,7 +54,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("9E88289C-EA3B-4855-9FD8-D8E176D3994F")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclSerialPortsx
 	{
 		/// <summary>
@@ -101,7 +101,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("8EC1153F-2D0E-49A8-B382-46F2F43BEBA1")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclSerialPortMonitorx
 	{
 		/// <summary>
@@ -117,7 +117,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("7DD99239-4CDC-4F83-B3D9-A20062148EAA")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclTelecomInfox
 	{
 		/// <summary>
@@ -162,7 +162,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("0A376E03-13B3-478A-A76B-14758BDBC63F")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclTransportsx
 	{
 		/// <summary>
@@ -177,7 +177,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("50714C6B-5C86-4470-A904-66C8D2A4C5B2")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclUSBMonitorx
 	{
 		/// <summary>
@@ -198,7 +198,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("53FFFB7B-0035-4A67-ACDF-254A7E93EF5D")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclvCardx
 	{
 		/// <summary>
@@ -261,7 +261,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("47B2157B-3C80-4B2F-9E2A-246DCC9645AD")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclvCardsx
 	{
 		/// <summary>
@@ -320,7 +320,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("7EE1CA3E-26EF-4146-8A1B-3B86A897C89E")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclBluetoothClientParamsx
 	{
 		/// <summary>
@@ -371,7 +371,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("FFDEE3FD-C0C6-49B6-BE42-0A6F24F92F39")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclSerialPortClientParamsx
 	{
 		/// <summary>
@@ -416,7 +416,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("A6D9FA6B-347D-403C-AD44-94CF43337953")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclIrDAClientParamsx
 	{
 		/// <summary>
@@ -437,7 +437,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("01FE26AB-7FAC-4A7D-9843-CE0583DF5D1A")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclOBEXParamsx
 	{
 		/// <summary>
@@ -452,7 +452,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("5B5733D6-428B-4719-8057-8CD605D9187F")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclBuffersx
 	{
 		/// <summary>
@@ -473,7 +473,7 @@ namespace WCLX
 	/// </summary>
 	[Guid("065C7890-1C81-4316-A13C-CF2A58739C55")]
 	[ComImport]
-	[TypeLibType((TypeLibTypeFlags)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IwclTimeoutsx
 	{
 		/// <summary>
