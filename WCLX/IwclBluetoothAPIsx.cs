@@ -18,6 +18,6 @@ namespace WCLX
 		/// </summary>
 		[DispId(203)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new bool Contains([In] wclBluetoothAPIx API);
+		bool Contains([In] wclBluetoothAPIx API);
 	}
 }

@@ -17,7 +17,7 @@ namespace WCLX
 		/// </summary>
 		[DispId(201)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new int Add([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicex Device);
+		int Add([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicex Device);
 
 		/// <summary>
 		/// Assign_ copies from another device collection; the underscore keeps it apart from other
@@ -25,21 +25,21 @@ namespace WCLX
 		/// </summary>
 		[DispId(202)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Assign_([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicesx Devices);
+		void Assign_([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicesx Devices);
 
 		/// <summary>
 		/// Empties the collection.
 		/// </summary>
 		[DispId(203)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Clear();
+		void Clear();
 
 		/// <summary>
 		/// Removes the entry at Index.
 		/// </summary>
 		[DispId(204)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Delete([In] int Index);
+		void Delete([In] int Index);
 
 		/// <summary>
 		/// The number of items held.

@@ -18,28 +18,28 @@ namespace WCLX
 		[DispId(201)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		new wclBluetoothServicesx EnumServices([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio, [In] [MarshalAs(UnmanagedType.BStr)] string UUID);
+		wclBluetoothServicesx EnumServices([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio, [In] [MarshalAs(UnmanagedType.BStr)] string UUID);
 
 		/// <summary>
 		/// Copies state from another device object.
 		/// </summary>
 		[DispId(202)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Assign_([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicex Device);
+		void Assign_([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothDevicex Device);
 
 		/// <summary>
 		/// Pairs through Radio using PIN, marshalled as a BSTR.
 		/// </summary>
 		[DispId(203)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Pair([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio, [In] [MarshalAs(UnmanagedType.BStr)] string PIN);
+		void Pair([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio, [In] [MarshalAs(UnmanagedType.BStr)] string PIN);
 
 		/// <summary>
 		/// Removes pairing for this device on Radio.
 		/// </summary>
 		[DispId(204)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Unpair([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+		void Unpair([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
 		/// <summary>
 		/// SpecialName marks this as a property getter; it takes Radio, so range is per radio.
@@ -47,7 +47,7 @@ namespace WCLX
 		[DispId(207)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
-		new bool get_InRange([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+		bool get_InRange([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
 		/// <summary>
 		/// The device name is read through a specific radio and returned as a BSTR.
@@ -56,7 +56,7 @@ namespace WCLX
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		[SpecialName]
-		new string get_Name([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+		string get_Name([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
 		/// <summary>
 		/// Pairing state is read per radio, like InRange and Name.
@@ -64,7 +64,7 @@ namespace WCLX
 		[DispId(209)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
-		new bool get_Paired([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+		bool get_Paired([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
 		/// <summary>
 		/// The device address as text, for example "00:11:22:33:44:55".

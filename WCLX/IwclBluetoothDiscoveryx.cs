@@ -18,7 +18,7 @@ namespace WCLX
 		[DispId(201)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		new wclBluetoothRadiosx EnumRadios();
+		wclBluetoothRadiosx EnumRadios();
 
 		/// <summary>
 		/// Starts discovery on Radio; results arrive through DiscoveryStarted and
@@ -26,14 +26,14 @@ namespace WCLX
 		/// </summary>
 		[DispId(202)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Discovery([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+		void Discovery([In] [MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
 		/// <summary>
 		/// Stops a running discovery.
 		/// </summary>
 		[DispId(203)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Terminate();
+		void Terminate();
 
 		/// <summary>
 		/// Converts an API value to its string form; StringToBluetoothAPI converts back.
@@ -41,13 +41,13 @@ namespace WCLX
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(205)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		new string BluetoothAPIToString([In] wclBluetoothAPIx BluetoothAPI);
+		string BluetoothAPIToString([In] wclBluetoothAPIx BluetoothAPI);
 
 		/// <summary>
 		/// Parses a BSTR back into a wclBluetoothAPIx value.
 		/// </summary>
 		[DispId(206)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		new wclBluetoothAPIx StringToBluetoothAPI([In] [MarshalAs(UnmanagedType.BStr)] string Str);
+		wclBluetoothAPIx StringToBluetoothAPI([In] [MarshalAs(UnmanagedType.BStr)] string Str);
 	}
 }

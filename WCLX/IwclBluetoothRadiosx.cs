@@ -16,28 +16,28 @@ namespace WCLX
         /// </summary>
         [DispId(201)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new int Add([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+        int Add([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
         /// <summary>
         /// Copies entries from another radio collection.
         /// </summary>
         [DispId(202)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiosx Radios);
+        void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiosx Radios);
 
         /// <summary>
         /// Removes the radio at Index; Delete here has DispId 203, unlike the device collection.
         /// </summary>
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Delete([In] int Index);
+        void Delete([In] int Index);
 
         /// <summary>
         /// Clear uses DispId 204 here, swapped relative to the device collection.
         /// </summary>
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Clear();
+        void Clear();
 
         /// <summary>
         /// The number of items held.

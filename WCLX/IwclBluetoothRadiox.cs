@@ -16,7 +16,7 @@ public interface IwclBluetoothRadiox
     /// </summary>
     [DispId(206)]
     [MethodImpl(MethodImplOptions.InternalCall)]
-    new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
+    void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothRadiox Radio);
 
     /// <summary>
     /// The radio address as text.

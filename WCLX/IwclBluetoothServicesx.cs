@@ -16,28 +16,28 @@ namespace WCLX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
-        new int Add([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicex Service);
+        int Add([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicex Service);
 
         /// <summary>
         /// Copies entries from another service collection.
         /// </summary>
         [DispId(202)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicesx Services);
+        void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicesx Services);
 
         /// <summary>
         /// Empties the collection.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(203)]
-        new void Clear();
+        void Clear();
 
         /// <summary>
         /// Removes the service at Index.
         /// </summary>
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Delete([In] int Index);
+        void Delete([In] int Index);
 
         /// <summary>
         /// The number of items held.

@@ -16,7 +16,7 @@ namespace WCLX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
-        new void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicex Service);
+        void Assign_([In][MarshalAs(UnmanagedType.Interface)] wclBluetoothServicex Service);
 
         /// <summary>
         /// The RFCOMM channel of the service.

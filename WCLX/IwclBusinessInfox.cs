@@ -17,7 +17,7 @@ namespace WCLX
         /// </summary>
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Clear();
+        void Clear();
 
         /// <summary>
         /// The company record.

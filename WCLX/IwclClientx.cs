@@ -17,20 +17,20 @@ namespace WCLX
         /// </summary>
         [DispId(201)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Close();
+        void Close();
 
         /// <summary>
         /// Opens the connection; the result arrives in the Connect event.
         /// </summary>
         [DispId(202)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Open();
+        void Open();
 
         /// <summary>
         /// Data is passed by reference as a SAFEARRAY to send.
         /// </summary>
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Write([In] ref Array Data);
+        void Write([In] ref Array Data);
     }
 }

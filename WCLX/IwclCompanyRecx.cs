@@ -17,7 +17,7 @@ namespace WCLX
         /// </summary>
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Clear();
+        void Clear();
 
         /// <summary>
         /// The organisational unit.

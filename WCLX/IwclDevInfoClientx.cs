@@ -17,27 +17,27 @@ namespace WCLX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
-        new void Open();
+        void Open();
 
         /// <summary>
         /// Requests device info; results arrive in GetComplete.
         /// </summary>
         [DispId(202)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Get();
+        void Get();
 
         /// <summary>
         /// Stops a running operation.
         /// </summary>
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Terminate();
+        void Terminate();
 
         /// <summary>
         /// Closes the connection; DispId 211 must match the type library.
         /// </summary>
         [DispId(211)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Close();
+        void Close();
     }
 }

@@ -17,7 +17,7 @@ namespace WCLX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(203)]
-        new void Clear();
+        void Clear();
 
         /// <summary>
         /// The e-mail address.

@@ -17,62 +17,62 @@ namespace WCLX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
-        new void Terminate();
+        void Terminate();
 
         /// <summary>
         /// Closes the session.
         /// </summary>
         [DispId(202)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Close();
+        void Close();
 
         /// <summary>
         /// Opens the session; the outcome arrives in Connect.
         /// </summary>
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Open();
+        void Open();
 
         /// <summary>
         /// Deletes the named object.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(204)]
-        new void Delete([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
+        void Delete([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
 
         /// <summary>
         /// Lists the current folder; results arrive in DirComplete.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(205)]
-        new void Dir();
+        void Dir();
 
         /// <summary>
         /// Fetches the named object; data arrives in GetComplete.
         /// </summary>
         [DispId(206)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Get([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
+        void Get([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
 
         /// <summary>
         /// Creates a folder with the given name.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(207)]
-        new void MakeDir([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
+        void MakeDir([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
 
         /// <summary>
         /// Uploads ObjectData, passed by reference as a SAFEARRAY, under ObjectName.
         /// </summary>
         [DispId(208)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Put([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName, [In] ref Array ObjectData);
+        void Put([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName, [In] ref Array ObjectData);
 
         /// <summary>
         /// Changes the current folder to ObjectName.
         /// </summary>
         [DispId(209)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void SetPath([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
+        void SetPath([In] [MarshalAs(UnmanagedType.BStr)] string ObjectName);
     }
 }
