@@ -1056,7 +1056,6 @@ namespace WCLX
                 // Both values are passed on as received. Nothing here checks that CurrentValue
                 // lies within MaximumValue.
                 m_ProgressDelegate(CurrentValue, MaximumValue);
-                return;
             }
         }
         /// <summary>
@@ -1069,7 +1068,6 @@ namespace WCLX
             if (m_StartedDelegate != null)
             {
                 m_StartedDelegate(Operation);
-                return;
             }
         }
         /// <summary>
@@ -1081,7 +1079,6 @@ namespace WCLX
             {
                 // The error code is passed on unchanged, and this helper does not interpret it.
                 m_ConnectDelegate(ErrorCode);
-                return;
             }
         }
         /// <summary>
@@ -1093,7 +1090,6 @@ namespace WCLX
             if (m_DisconnectDelegate != null)
             {
                 m_DisconnectDelegate();
-                return;
             }
         }
         /// <summary>
@@ -1105,7 +1101,6 @@ namespace WCLX
             {
                 // All four arguments are passed on exactly as the source supplied them.
                 m_GetCompleteDelegate(ErrorCode, SourceFileName, TargetFileName, ErrorResponse);
-                return;
             }
         }
 
