@@ -28,16 +28,16 @@ namespace WCLX
         /// Called through the connection point. Only the sink created for a Plugged handler has
         /// this delegate set, so every other sink skips the call.
         /// </summary>
-        public void Plugged(string id, string name, string description)
+        public void Plugged(string device, string driver, string friendlyName)
         {
             if (m_PluggedDelegate != null)
-                m_PluggedDelegate(id, name, description);
+                m_PluggedDelegate(device, driver, friendlyName);
         }
 
-        public void Unplugged(string id, string name, string description)
+        public void Unplugged(string device, string driver, string friendlyName)
         {
             if (m_UnpluggedDelegate != null)
-                m_UnpluggedDelegate(id, name, description);
+                m_UnpluggedDelegate(device, driver, friendlyName);
         }
 
         /// <summary>
