@@ -782,9 +782,9 @@ namespace WCLX {
         /// </summary>
         public int m_dwCookie;
         
-        public void GetComplete(int ObjectId, System.Array Headers) {
+        public void GetComplete(int Result, System.Array AObject) {
             if ((m_GetCompleteDelegate != null)) {
-                m_GetCompleteDelegate(ObjectId, Headers);
+                m_GetCompleteDelegate(Result, AObject);
             }
         }
         
@@ -794,9 +794,9 @@ namespace WCLX {
             }
         }
         
-        public void Progress(int ObjectId, int PacketSize) {
+        public void Progress(int Position, int Size) {
             if ((m_ProgressDelegate != null)) {
-                m_ProgressDelegate(ObjectId, PacketSize);
+                m_ProgressDelegate(Position, Size);
             }
         }
         
