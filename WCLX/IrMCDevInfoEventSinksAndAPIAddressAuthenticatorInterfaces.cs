@@ -1095,12 +1095,12 @@ namespace WCLX
         /// <summary>
         /// Encapsulates the 'GetComplete' event method.
         /// </summary>
-        public void GetComplete(int ErrorCode, string SourceFileName, string TargetFileName, string ErrorResponse)
+        public void GetComplete(int ErrorCode, string IMEI, string Manufacturer, string Model)
         {
             if (m_GetCompleteDelegate != null)
             {
                 // All four arguments are passed on exactly as the source supplied them.
-                m_GetCompleteDelegate(ErrorCode, SourceFileName, TargetFileName, ErrorResponse);
+                m_GetCompleteDelegate(ErrorCode, IMEI, Manufacturer, Model);
             }
         }
 
