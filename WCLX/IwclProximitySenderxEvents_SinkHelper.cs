@@ -132,12 +132,12 @@ namespace WCLX
         }
 
         /// <summary>
-        /// FileName and Cancel are by reference so the handler can supply the file to send or
-        /// cancel the request; with no handler both return unchanged.
+        /// FileName and More are by reference so the handler can supply the file to send and say
+        /// whether more files follow; with no handler both return unchanged.
         /// </summary>
-        public void GetFile(ref string FileName, ref bool Cancel)
+        public void GetFile(ref string FileName, ref bool More)
         {
-            if (m_GetFileDelegate != null) m_GetFileDelegate(ref FileName, ref Cancel);
+            if (m_GetFileDelegate != null) m_GetFileDelegate(ref FileName, ref More);
         }
 
         public void SleepDone()
