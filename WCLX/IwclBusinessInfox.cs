@@ -9,7 +9,7 @@ namespace WCLX
     /// </summary>
     [Guid("53A020BF-FE44-45DF-8FAC-BB8FDCD88C56")]
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IwclBusinessInfox
     {
         /// <summary>
@@ -17,7 +17,7 @@ namespace WCLX
         /// </summary>
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Clear();
+        void Clear();
 
         /// <summary>
         /// The company record.

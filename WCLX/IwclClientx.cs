@@ -8,7 +8,7 @@ namespace WCLX
     /// Serial-style client connection.
     /// </summary>
     [ComImport]
-    [TypeLibType((TypeLibTypeFlags)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("8331CF9C-3C5B-4437-BF60-671318A1FCD2")]
     public interface IwclClientx
     {
@@ -17,20 +17,20 @@ namespace WCLX
         /// </summary>
         [DispId(201)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Close();
+        void Close();
 
         /// <summary>
         /// Opens the connection; the result arrives in the Connect event.
         /// </summary>
         [DispId(202)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Open();
+        void Open();
 
         /// <summary>
         /// Data is passed by reference as a SAFEARRAY to send.
         /// </summary>
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void Write([In] ref Array Data);
+        void Write([In] ref Array Data);
     }
 }
