@@ -20,13 +20,13 @@ namespace welveRo
         /// Accepts only exactly seven '|' separated fields; field 0 is not checked. On any other
         /// count every field stays unset and NetworkCode stays FM_UNKNOWN.
         /// </summary>
-        public Message(string strRawStringMessageArraySplit1)
+        public Message(string rawMessage)
         {
             try
             {
                 // A '|' inside any field changes the field count, and the whole message is then
                 // ignored.
-                string[] strTempMessage = (strRawStringMessageArraySplit1).Split(new char[] { '|' });
+                string[] strTempMessage = rawMessage.Split(new char[] { '|' });
                 if (strTempMessage.Length == 7)
                 {
                     this.strSender = strTempMessage[1];
