@@ -10,7 +10,7 @@ namespace welveRo
     /// </summary>
     public class Message
     {
-        private fmCodes.NetworkCodes strMessageDetail = fmCodes.NetworkCodes.FM_UNKNOWN;
+        private fmCodes.NetworkCodes networkCode = fmCodes.NetworkCodes.FM_UNKNOWN;
 
         public Message()
         {
@@ -91,11 +91,11 @@ namespace welveRo
         {
             get
             {
-                return strMessageDetail;
+                return networkCode;
             }
             set
             {
-                this.strMessageDetail = value;
+                this.networkCode = value;
             }
         }
 
@@ -142,7 +142,7 @@ namespace welveRo
             strRawMessage.Append("|");
             // The code goes out as the enum member's name, not its number, so renaming a member
             // changes the text that is sent.
-            strRawMessage.Append(strMessageDetail);
+            strRawMessage.Append(networkCode);
             strRawMessage.Append("|");
             strRawMessage.Append(strMacAddress);
             strRawMessage.Append("|");
@@ -176,7 +176,7 @@ namespace welveRo
             strRawMessage.Append("|");
             strRawMessage.Append((int)cmdMessageCommand);
             strRawMessage.Append("|");
-            strRawMessage.Append(strMessageDetail);
+            strRawMessage.Append(networkCode);
             strRawMessage.Append("|");
             strRawMessage.Append(strMacAddress);
             strRawMessage.Append("|");
