@@ -21,7 +21,7 @@ namespace welveRo
             for (int i = 0; i < size; i++)
             {
                 // NextDouble is below 1.0, so 26 * r + 65 floors to 65 to 90, 'A' to 'Z'.
-                char ch = Convert.ToChar(Convert.ToInt32(Math.Floor((double)(26.0 * random.NextDouble()) + 65.0)));
+                char ch = Convert.ToChar(Convert.ToInt32(Math.Floor(26.0 * random.NextDouble() + 65.0)));
                 builder.Append(ch);
             }
             if (lowerCase)
