@@ -27,10 +27,10 @@ namespace welveRo
             // Static, and read by fmIO paths and error reports, so this must be constructed before
             // fmIO.
             applicationName = AppName;
-            fmRandomString randQi = new fmRandomString();
-            // Built from Environment.UserName followed by randQi.Next(5, true); it stays fixed for
+            fmRandomString randomString = new fmRandomString();
+            // Built from Environment.UserName followed by randomString.Next(5, true); it stays fixed for
             // the lifetime of this instance.
-            username = Environment.UserName + randQi.Next(5, true);
+            username = Environment.UserName + randomString.Next(5, true);
         }
 
         public string UserName
