@@ -195,8 +195,7 @@ namespace welveRo
                         long length = info.Length;
                         // Estimate in seconds: length / 46144 * 2, about 23 KB per second.
                         // Example: 92288 bytes gives 4 seconds.
-                        double minutes = length / 46144.0 * 2.0;
-                        double seconds = minutes;
+                        double seconds = length / 46144.0 * 2.0;
                         if (seconds < 60.0)
                         {
                             str = seconds.ToString("0.000", CultureInfo.InvariantCulture);
