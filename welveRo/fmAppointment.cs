@@ -39,42 +39,42 @@ namespace welveRo
         {
             StreamWriter writer = new StreamWriter(path);
             // Year is not padded to four digits; years under 10 get only one leading zero.
-            string str = this.Start.Year.ToString();
-            if (str.Length < 2)
+            string startYear = this.Start.Year.ToString();
+            if (startYear.Length < 2)
             {
-                str = "0" + str;
+                startYear = "0" + startYear;
             }
-            string str2 = this.Start.Month.ToString();
-            if (str2.Length < 2)
+            string startMonth = this.Start.Month.ToString();
+            if (startMonth.Length < 2)
             {
-                str2 = "0" + str2;
+                startMonth = "0" + startMonth;
             }
-            string str3 = this.Start.Day.ToString();
-            if (str3.Length < 2)
+            string startDay = this.Start.Day.ToString();
+            if (startDay.Length < 2)
             {
-                str3 = "0" + str3;
+                startDay = "0" + startDay;
             }
-            string str4 = this.End.Year.ToString();
-            if (str4.Length < 2)
+            string endYear = this.End.Year.ToString();
+            if (endYear.Length < 2)
             {
-                str4 = "0" + str4;
+                endYear = "0" + endYear;
             }
-            string str5 = this.End.Month.ToString();
-            if (str5.Length < 2)
+            string endMonth = this.End.Month.ToString();
+            if (endMonth.Length < 2)
             {
-                str5 = "0" + str5;
+                endMonth = "0" + endMonth;
             }
-            string str6 = this.End.Day.ToString();
-            if (str6.Length < 2)
+            string endDay = this.End.Day.ToString();
+            if (endDay.Length < 2)
             {
-                str6 = "0" + str6;
+                endDay = "0" + endDay;
             }
             writer.WriteLine("BEGIN:VCALENDAR");
             writer.WriteLine("VERSION:1.0");
             writer.WriteLine("BEGIN:VEVENT");
             writer.WriteLine("SUMMARY:" + Path.GetFileNameWithoutExtension(path));
-            writer.WriteLine("DTSTART:" + str + str2 + str3 + "T" + this.Start.ToString("HHmmss"));
-            writer.WriteLine("DTEND:" + str4 + str5 + str6 + "T" + this.End.ToString("HHmmss"));
+            writer.WriteLine("DTSTART:" + startYear + startMonth + startDay + "T" + this.Start.ToString("HHmmss"));
+            writer.WriteLine("DTEND:" + endYear + endMonth + endDay + "T" + this.End.ToString("HHmmss"));
             writer.WriteLine("END:VEVENT");
             writer.WriteLine("END:VCALENDAR");
             writer.Flush();
