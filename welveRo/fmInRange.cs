@@ -13,7 +13,7 @@ namespace welveRo
 		private Updated UpdatedEvent;
 		private readonly fmCampaignDb database;
 		private readonly fmBluetoothDevice[] DevicesInRange;
-        private readonly InRangeUpdatedEventArgs iruea;
+        private readonly InRangeUpdatedEventArgs updatedArgs;
 		
 		private int inRangeCount;
 
@@ -45,7 +45,7 @@ namespace welveRo
 			{
                 // Created once and reused for every Updated event, with only Devices replaced each
                 // time.
-                iruea = new InRangeUpdatedEventArgs();
+                updatedArgs = new InRangeUpdatedEventArgs();
 			}
 			catch
 			{
@@ -132,32 +132,32 @@ namespace welveRo
 				{
 					// Check if the device has already
 					// been logged in the database
-					var lhsCampaignDevice = database[Devices[x].Address];
+					var campaignDevice = database[Devices[x].Address];
 					// Unknown devices are added to the database first, so every in-range entry has
 					// a database record.
-					if (lhsCampaignDevice == null)
+					if (campaignDevice == null)
 					{
 						database.Add(Source.Organic, Devices[x]);
 
 						// Get the newly added device
-						lhsCampaignDevice = database[Devices[x].Address];
+						campaignDevice = database[Devices[x].Address];
 					}
 
 					// Set the discover API to how where
 					// it was discovered
-					lhsCampaignDevice.DiscoveryStack = DiscoveryAPI;
+					campaignDevice.DiscoveryStack = DiscoveryAPI;
 					
 					// Finally, add it to the in range
-					Add(lhsCampaignDevice);
+					Add(campaignDevice);
 				}
 
 				// Trigger the updated event
 			    try
 			    {
-			        iruea.Devices = InRange;
+			        updatedArgs.Devices = InRange;
 			        // With no handler attached this call throws and the empty catch absorbs it, so
 			        // discovery still completes.
-			        UpdatedEvent(this, iruea);
+			        UpdatedEvent(this, updatedArgs);
 			    }
 			    catch
 			    {
