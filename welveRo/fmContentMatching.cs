@@ -58,9 +58,9 @@ namespace welveRo
             // Resolution must contain a lowercase 'x'; without it IndexOf returns -1 and Substring
             // throws. The part before 'x' is stored as Height and the part after as Width, so
             // "176x208" gives Height 176, Width 208.
-            int num = this.resolution.IndexOf(char.Parse("x"));
-            this.height = Convert.ToInt32(this.resolution.Substring(0, num));
-            this.width = Convert.ToInt32(this.resolution.Substring(num + 1, (this.resolution.Length - num) - 1));
+            int xIndex = this.resolution.IndexOf(char.Parse("x"));
+            this.height = Convert.ToInt32(this.resolution.Substring(0, xIndex));
+            this.width = Convert.ToInt32(this.resolution.Substring(xIndex + 1, (this.resolution.Length - xIndex) - 1));
             this.popularity = Convert.ToInt32(spec[3]);
             // Boolean columns accept only "True" or "False" in any case, as Convert.ToBoolean
             // parses them; a null entry gives false.
@@ -76,24 +76,24 @@ namespace welveRo
             this.realmedia9 = Convert.ToBoolean(spec[13]);
             this.realmedia10 = Convert.ToBoolean(spec[14]);
             this.threegpp = Convert.ToBoolean(spec[15]);
-            this.mp4 = Convert.ToBoolean(spec[0x10]);
-            this.wmv = Convert.ToBoolean(spec[0x11]);
-            this.mov = Convert.ToBoolean(spec[0x12]);
-            this.qcif = Convert.ToBoolean(spec[0x13]);
-            this.sqcif = Convert.ToBoolean(spec[0x14]);
-            this.cdlc10 = Convert.ToBoolean(spec[0x15]);
-            this.cdlc11 = Convert.ToBoolean(spec[0x16]);
-            this.midp1 = Convert.ToBoolean(spec[0x17]);
-            this.midp2 = Convert.ToBoolean(spec[0x18]);
-            this.btapi = Convert.ToBoolean(spec[0x19]);
-            this.wav = Convert.ToBoolean(spec[0x1a]);
-            this.midimonophonic = Convert.ToBoolean(spec[0x1b]);
-            this.midipolyphonic = Convert.ToBoolean(spec[0x1c]);
-            this.amr = Convert.ToBoolean(spec[0x1d]);
+            this.mp4 = Convert.ToBoolean(spec[16]);
+            this.wmv = Convert.ToBoolean(spec[17]);
+            this.mov = Convert.ToBoolean(spec[18]);
+            this.qcif = Convert.ToBoolean(spec[19]);
+            this.sqcif = Convert.ToBoolean(spec[20]);
+            this.cdlc10 = Convert.ToBoolean(spec[21]);
+            this.cdlc11 = Convert.ToBoolean(spec[22]);
+            this.midp1 = Convert.ToBoolean(spec[23]);
+            this.midp2 = Convert.ToBoolean(spec[24]);
+            this.btapi = Convert.ToBoolean(spec[25]);
+            this.wav = Convert.ToBoolean(spec[26]);
+            this.midimonophonic = Convert.ToBoolean(spec[27]);
+            this.midipolyphonic = Convert.ToBoolean(spec[28]);
+            this.amr = Convert.ToBoolean(spec[29]);
             this.aac = Convert.ToBoolean(spec[30]);
-            this.mp3 = Convert.ToBoolean(spec[0x1f]);
+            this.mp3 = Convert.ToBoolean(spec[31]);
             // Flash Lite support is kept as free text, not a boolean.
-            this.flashlite = Convert.ToString(spec[0x20]);
+            this.flashlite = Convert.ToString(spec[32]);
         }
 
         public string Manufacturer
