@@ -67,11 +67,11 @@ namespace welveRo
                     string fileContents = vc.ReadToEnd();
                     // Splits on "\n" only. The Trim below strips the "\r" that WriteLine leaves on
                     // each line.
-                    string[] fc = fileContents.Split(char.Parse("\n"));
+                    string[] fc = fileContents.Split('\n');
                     for (int i = 0; i < fc.Length; i++)
                     {
                         fc[i] = fc[i].Trim();
-                        int idx = fc[i].IndexOf(char.Parse(":"), 0);
+                        int idx = fc[i].IndexOf(':', 0);
                         // A line without a colon, such as a second line of the note, holds no
                         // field.
                         if (fc[i] != "" && idx >= 0)

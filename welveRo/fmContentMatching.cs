@@ -58,7 +58,7 @@ namespace welveRo
             // Resolution must contain a lowercase 'x'; without it IndexOf returns -1 and Substring
             // throws. The part before 'x' is stored as Height and the part after as Width, so
             // "176x208" gives Height 176, Width 208.
-            int xIndex = this.resolution.IndexOf(char.Parse("x"));
+            int xIndex = this.resolution.IndexOf('x');
             this.height = Convert.ToInt32(this.resolution.Substring(0, xIndex));
             this.width = Convert.ToInt32(this.resolution.Substring(xIndex + 1, (this.resolution.Length - xIndex) - 1));
             this.popularity = Convert.ToInt32(spec[3]);

@@ -41,7 +41,7 @@ namespace welveRo
 				// This changes the stored device object, not just the output line.
 				if (d.Manufacturer.Contains(","))
 				{
-					d.Manufacturer = d.Manufacturer.Replace(char.Parse(","), char.Parse(" "));
+					d.Manufacturer = d.Manufacturer.Replace(',', ' ');
 				}
 
 				// ID counts from 1. Accepted is AdCount, No Decision is Attempts, and Declined is
