@@ -374,137 +374,137 @@ namespace welveRo
             // (0x0104 & 0x1F00) >> 8 = 1, which is a computer, and minor (0x04 & 0xfc) >> 2 = 1,
             // which is "Desktop computer". Bits 13 and up are dropped by the mask, so service
             // class bits never change the result.
-            UInt32 Major = (COD & 0x00001F00) >> 8;
+            UInt32 Major = (COD & fmConstants.COD_MAJOR_MASK) >> (int)fmConstants.COD_MAJOR_BIT_OFFSET;
             switch (Major)
             {
-                case 0x00000000: return "Unknown Device";
-                case 0x00000001:
+                case fmConstants.COD_MAJOR_MISCELLANEOUS: return "Unknown Device";
+                case fmConstants.COD_MAJOR_COMPUTER:
                     {
                         // Every minor switch but LAN access uses the six-bit field (COD & 0xfc) >> 2,
                         // so the minor value is always in 0..63. The default branch gives the general
                         // name of the major class for any value not listed.
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_MINOR_MASK) >> (int)fmConstants.COD_MINOR_BIT_OFFSET)
                         {
-                            case 1: return "Desktop computer";
-                            case 2: return "Service computer";
-                            case 3: return "Laptop computer";
-                            case 4: return "Handheld computer";
-                            case 5: return "Palm computer";
+                            case fmConstants.COD_COMPUTER_MINOR_DESKTOP: return "Desktop computer";
+                            case fmConstants.COD_COMPUTER_MINOR_SERVER: return "Service computer";
+                            case fmConstants.COD_COMPUTER_MINOR_LAPTOP: return "Laptop computer";
+                            case fmConstants.COD_COMPUTER_MINOR_HANDHELD: return "Handheld computer";
+                            case fmConstants.COD_COMPUTER_MINOR_PALM: return "Palm computer";
                             default: return "Computer";
                         }
                     }
-                case 0x00000002:
+                case fmConstants.COD_MAJOR_PHONE:
                     {
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_MINOR_MASK) >> (int)fmConstants.COD_MINOR_BIT_OFFSET)
                         {
-                            case 1: return "Mobile phone";
-                            case 2: return "Cordless phone";
-                            case 3: return "Smartphone";
-                            case 4: return "Modem";
-                            case 5: return "ISDN Modem";
+                            case fmConstants.COD_PHONE_MINOR_CELLULAR: return "Mobile phone";
+                            case fmConstants.COD_PHONE_MINOR_CORDLESS: return "Cordless phone";
+                            case fmConstants.COD_PHONE_MINOR_SMART: return "Smartphone";
+                            case fmConstants.COD_PHONE_MINOR_WIRED_MODEM: return "Modem";
+                            case fmConstants.COD_PHONE_MINOR_COMMON_ISDN_ACCESS: return "ISDN Modem";
                             default: return "Phone device";
                         }
                     }
-                case 0x00000004:
+                case fmConstants.COD_MAJOR_AUDIO:
                     {
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_MINOR_MASK) >> (int)fmConstants.COD_MINOR_BIT_OFFSET)
                         {
-                            case 13: return "Camcorder";
-                            case 8: return "Car Audio";
-                            case 18: return "Gaming Toy";
-                            case 2: return "Hands Free";
-                            case 6: return "Headphones";
-                            case 1: return "Headset";
-                            case 3: return "Headset Hands Free";
-                            case 10: return "HIFI Audio";
-                            case 5: return "Loudspeaker";
-                            case 4: return "Microphone";
-                            case 7: return "Portable Audio";
-                            case 9: return "Set Top Box";
-                            case 0: return "Unclassified";
-                            case 11: return "VCR";
-                            case 12: return "Video Camera";
-                            case 16: return "Video Display Conferencing";
-                            case 15: return "Video Display Loudspeaker";
-                            case 14: return "Video Monitor";
+                            case fmConstants.COD_AUDIO_MINOR_CAMCORDER: return "Camcorder";
+                            case fmConstants.COD_AUDIO_MINOR_CAR_AUDIO: return "Car Audio";
+                            case fmConstants.COD_AUDIO_MINOR_GAMING_TOY: return "Gaming Toy";
+                            case fmConstants.COD_AUDIO_MINOR_HANDS_FREE: return "Hands Free";
+                            case fmConstants.COD_AUDIO_MINOR_HEADPHONES: return "Headphones";
+                            case fmConstants.COD_AUDIO_MINOR_HEADSET: return "Headset";
+                            case fmConstants.COD_AUDIO_MINOR_HEADSET_HANDS_FREE: return "Headset Hands Free";
+                            case fmConstants.COD_AUDIO_MINOR_HIFI_AUDIO: return "HIFI Audio";
+                            case fmConstants.COD_AUDIO_MINOR_LOUDSPEAKER: return "Loudspeaker";
+                            case fmConstants.COD_AUDIO_MINOR_MICROPHONE: return "Microphone";
+                            case fmConstants.COD_AUDIO_MINOR_PORTABLE_AUDIO: return "Portable Audio";
+                            case fmConstants.COD_AUDIO_MINOR_SET_TOP_BOX: return "Set Top Box";
+                            case fmConstants.COD_AUDIO_MINOR_UNCLASSIFIED: return "Unclassified";
+                            case fmConstants.COD_AUDIO_MINOR_VCR: return "VCR";
+                            case fmConstants.COD_AUDIO_MINOR_VIDEO_CAMERA: return "Video Camera";
+                            case fmConstants.COD_AUDIO_MINOR_VIDEO_DISPLAY_CONFERENCING: return "Video Display Conferencing";
+                            case fmConstants.COD_AUDIO_MINOR_VIDEO_DISPLAY_LOUDSPEAKER: return "Video Display Loudspeaker";
+                            case fmConstants.COD_AUDIO_MINOR_VIDEO_MONITOR: return "Video Monitor";
                             default: return "Audio Device";
                         }
                     }
-                case 0x00000006:
+                case fmConstants.COD_MAJOR_IMAGING:
                     {
                         // Only the exact values 4, 8, 16 and 32 are matched. A minor value that
                         // sets more than one of these bits, such as 12 (4 + 8), falls to "Imaging
                         // Device" and does not name both.
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_MINOR_MASK) >> (int)fmConstants.COD_MINOR_BIT_OFFSET)
                         {
-                            case 8: return "Camera";
-                            case 4: return "Display";
-                            case 32: return "Printer";
-                            case 16: return "Scanner";
+                            case fmConstants.COD_IMAGING_MINOR_CAMERA_MASK: return "Camera";
+                            case fmConstants.COD_IMAGING_MINOR_DISPLAY_MASK: return "Display";
+                            case fmConstants.COD_IMAGING_MINOR_PRINTER_MASK: return "Printer";
+                            case fmConstants.COD_IMAGING_MINOR_SCANNER_MASK: return "Scanner";
                             default: return "Imaging Device";
                         }
                     }
-                case 0x00000003:
+                case fmConstants.COD_MAJOR_LAN_ACCESS:
                     {
                         // The load is read from bits 5 to 7, giving 0 to 7; 7, full, gives the
                         // plain "LAN Access".
                         switch ((COD & fmConstants.COD_LAN_ACCESS_MASK) >> (int)fmConstants.COD_LAN_ACCESS_BIT_OFFSET)
                         {
-                            case 0: return "LAN Access 0 Used";
-                            case 1: return "LAN Access 17 Used";
-                            case 2: return "LAN Access 33 Used";
-                            case 3: return "LAN Access 50 Used";
-                            case 4: return "LAN Access 67 Used";
-                            case 5: return "LAN Access 83 Used";
-                            case 6: return "LAN Access 99 Used";
+                            case fmConstants.COD_LAN_ACCESS_0_USED: return "LAN Access 0 Used";
+                            case fmConstants.COD_LAN_ACCESS_17_USED: return "LAN Access 17 Used";
+                            case fmConstants.COD_LAN_ACCESS_33_USED: return "LAN Access 33 Used";
+                            case fmConstants.COD_LAN_ACCESS_50_USED: return "LAN Access 50 Used";
+                            case fmConstants.COD_LAN_ACCESS_67_USED: return "LAN Access 67 Used";
+                            case fmConstants.COD_LAN_ACCESS_83_USED: return "LAN Access 83 Used";
+                            case fmConstants.COD_LAN_ACCESS_99_USED: return "LAN Access 99 Used";
                             default: return "LAN Access";
                         }
                     }
-                case 0x00000005:
+                case fmConstants.COD_MAJOR_PERIPHERAL:
                     {
                         // The values 16 and 32 only match exactly. A minor value such as 17 (16 +
                         // 1) falls to the default "Peripheral" and does not report both Keyboard
                         // and Joystick.
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_MINOR_MASK) >> (int)fmConstants.COD_MINOR_BIT_OFFSET)
                         {
-                            case 6: return "Card Reader";
-                            case 5: return "Digitizer Tablet";
-                            case 2: return "Gamepad";
-                            case 1: return "Joystick";
-                            case 16: return "Keyboard";
+                            case fmConstants.COD_PERIPHERAL_MINOR_CARD_READER: return "Card Reader";
+                            case fmConstants.COD_PERIPHERAL_MINOR_DIGITIZER_TABLET: return "Digitizer Tablet";
+                            case fmConstants.COD_PERIPHERAL_MINOR_GAMEPAD: return "Gamepad";
+                            case fmConstants.COD_PERIPHERAL_MINOR_JOYSTICK: return "Joystick";
+                            case fmConstants.COD_PERIPHERAL_MINOR_KEYBOARD_MASK: return "Keyboard";
                             // The case for 0 and the default return the same text, so a minor
                             // value of 0 can't be told apart from an unlisted one.
-                            case 0: return "Peripheral";
-                            case 32: return "Pointer";
-                            case 3: return "Remote Control";
-                            case 4: return "Sensing";
+                            case fmConstants.COD_PERIPHERAL_MINOR_UNCLASSIFIED: return "Peripheral";
+                            case fmConstants.COD_PERIPHERAL_MINOR_POINTER_MASK: return "Pointer";
+                            case fmConstants.COD_PERIPHERAL_MINOR_REMOTE_CONTROL: return "Remote Control";
+                            case fmConstants.COD_PERIPHERAL_MINOR_SENSING: return "Sensing";
                             default: return "Peripheral";
                         }
                     }
-                case 0x00000008:
+                case fmConstants.COD_MAJOR_TOY:
                     {
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_MINOR_MASK) >> (int)fmConstants.COD_MINOR_BIT_OFFSET)
                         {
-                            case 4: return "Controller";
-                            case 3: return "Doll/Action Figure";
-                            case 5: return "Game";
-                            case 1: return "Robot";
-                            case 2: return "Vehicle (Toy)";
+                            case fmConstants.COD_TOY_MINOR_CONTROLLER: return "Controller";
+                            case fmConstants.COD_TOY_MINOR_DOLLACTIONFIGURE: return "Doll/Action Figure";
+                            case fmConstants.COD_TOY_MINOR_GAME: return "Game";
+                            case fmConstants.COD_TOY_MINOR_ROBOT: return "Robot";
+                            case fmConstants.COD_TOY_MINOR_VEHICLE: return "Vehicle (Toy)";
                             default: return "Toy";
                         }
                     }
                 // This case is placed after the toy case, but switch order has no effect here
                 // because every case label is a distinct constant.
-                case 0x0000001F: return "Unclassified";
-                case 0x00000007:
+                case fmConstants.COD_MAJOR_UNCLASSIFIED: return "Unclassified";
+                case fmConstants.COD_MAJOR_WEARABLE:
                     {
-                        switch ((COD & 0xfc) >> 2)
+                        switch ((COD & fmConstants.COD_MINOR_MASK) >> (int)fmConstants.COD_MINOR_BIT_OFFSET)
                         {
-                            case 5: return "Glasses";
-                            case 4: return "Helmet";
-                            case 3: return "Jacket";
-                            case 2: return "Pager";
-                            case 1: return "Wrist Watch";
+                            case fmConstants.COD_WEARABLE_MINOR_GLASSES: return "Glasses";
+                            case fmConstants.COD_WEARABLE_MINOR_HELMET: return "Helmet";
+                            case fmConstants.COD_WEARABLE_MINOR_JACKET: return "Jacket";
+                            case fmConstants.COD_WEARABLE_MINOR_PAGER: return "Pager";
+                            case fmConstants.COD_WEARABLE_MINOR_WRIST_WATCH: return "Wrist Watch";
                             default: return "Wearable";
                         }
                     }
