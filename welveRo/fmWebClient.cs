@@ -13,7 +13,7 @@ namespace welveRo
 	/// </summary>
 	public class fmWebClient
 	{
-		private DownloadComplete d;
+		private DownloadComplete downloadCompleted;
 
 #region Events
 
@@ -23,8 +23,8 @@ namespace welveRo
 	/// </summary>
 	public event DownloadComplete DownloadCompleted
     {
-        add { lock (this) { d += value; } }
-        remove { lock (this) { d -= value; } }
+        add { lock (this) { downloadCompleted += value; } }
+        remove { lock (this) { downloadCompleted -= value; } }
     }
 
 #endregion
@@ -46,7 +46,7 @@ namespace welveRo
 		{
 			// Raised once for success, failure or cancellation; the outcome is carried in e.Error
 			// and e.Cancelled. With no handler attached, nothing is raised.
-			DownloadComplete handler = d;
+			DownloadComplete handler = downloadCompleted;
 			if (handler != null)
 			{
 				handler(this, e);
