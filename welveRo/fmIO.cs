@@ -507,8 +507,6 @@ namespace welveRo
                 values.Add("text", error.ToString().Replace("\n", "<br />"));
 
                 Byte[] response = w.UploadValues(new Uri("http://www.vendor.example/bugtracking/bugs.php"), values);
-
-                string msg = System.Text.Encoding.Default.GetString(response);
             }
             catch { }
         }
