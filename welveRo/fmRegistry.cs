@@ -245,8 +245,7 @@ namespace welveRo
 				}
 
 				// Create an array of value names
-				var valueNames = new string[ApplicationFolder.GetValueNames().Length];
-				valueNames = ApplicationFolder.GetValueNames();
+				var valueNames = ApplicationFolder.GetValueNames();
 
 				// Loop through the array and delete each value
 				for (var x = 0; x < valueNames.Length; x++)
