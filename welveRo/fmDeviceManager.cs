@@ -64,20 +64,20 @@ namespace welveRo
             // Returns false both when no radio matches and when the loop throws. One example is a
             // null BluetoothRadios, which has not been set yet after construction because the
             // constructor never assigns it. The exception is swallowed and not logged.
-            bool set = false;
+            bool found = false;
             try
             {
                 for (int loop = 0; loop < this.BluetoothRadios.Count; loop++)
                 {
                     // The loop stops at the first radio with a matching API. Duplicates don't
                     // affect the result.
-                    if (this.BluetoothRadios[loop].API == API) { set = true; break; }
+                    if (this.BluetoothRadios[loop].API == API) { found = true; break; }
                 }
             }
             catch
             {
             }
-            return set;
+            return found;
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace welveRo
         {
             // -1 means no radio uses this API, or the list is null, or the loop threw. Callers
             // must check for -1 before using the value as an index.
-            int set = -1;
+            int index = -1;
             if (this.BluetoothRadios != null)
             {
                 try
@@ -533,12 +533,12 @@ namespace welveRo
                     {
                         // Returns the index of the first match only. A second radio with the same
                         // API is never returned here.
-                        if (this.BluetoothRadios[loop].API == API) { set = loop; break; }
+                        if (this.BluetoothRadios[loop].API == API) { index = loop; break; }
                     }
                 }
                 catch (Exception e) { fmIO.UpdateErrorLog(e, WarningLevel.High); }
             }
-            return set;
+            return index;
         }
 
         /// <summary>
@@ -550,15 +550,15 @@ namespace welveRo
         {
             // Any API value not listed, including ones added to the enum later, returns an empty
             // string rather than throwing.
-            string ch = "";
+            string name = "";
             switch (api)
             {
-                case wclBluetoothAPI.baBlueSoleil: ch = "BlueSoleil"; break;
-                case wclBluetoothAPI.baMicrosoft: ch = "Microsoft"; break;
-                case wclBluetoothAPI.baToshiba: ch = "Toshiba"; break;
-                case wclBluetoothAPI.baWidComm: ch = "WidComm"; break;
+                case wclBluetoothAPI.baBlueSoleil: name = "BlueSoleil"; break;
+                case wclBluetoothAPI.baMicrosoft: name = "Microsoft"; break;
+                case wclBluetoothAPI.baToshiba: name = "Toshiba"; break;
+                case wclBluetoothAPI.baWidComm: name = "WidComm"; break;
             }
-            return ch;
+            return name;
         }
 
         /// <summary>
