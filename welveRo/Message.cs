@@ -10,7 +10,7 @@ namespace welveRo
     /// </summary>
     public class Message
     {
-        private fmCodes.NetworkCodes strMessageDetail = fmCodes.NetworkCodes.FM_UNKNOWN;
+        private fmCodes.NetworkCodes networkCode = fmCodes.NetworkCodes.FM_UNKNOWN;
 
         public Message()
         {
@@ -20,13 +20,13 @@ namespace welveRo
         /// Accepts only exactly seven '|' separated fields; field 0 is not checked. On any other
         /// count every field stays unset and NetworkCode stays FM_UNKNOWN.
         /// </summary>
-        public Message(string strRawStringMessageArraySplit1)
+        public Message(string rawMessage)
         {
             try
             {
                 // A '|' inside any field changes the field count, and the whole message is then
                 // ignored.
-                string[] strTempMessage = (strRawStringMessageArraySplit1).Split(new char[] { '|' });
+                string[] strTempMessage = rawMessage.Split(new char[] { '|' });
                 if (strTempMessage.Length == 7)
                 {
                     this.strSender = strTempMessage[1];
@@ -91,11 +91,11 @@ namespace welveRo
         {
             get
             {
-                return strMessageDetail;
+                return networkCode;
             }
             set
             {
-                this.strMessageDetail = value;
+                this.networkCode = value;
             }
         }
 
@@ -142,7 +142,7 @@ namespace welveRo
             strRawMessage.Append("|");
             // The code goes out as the enum member's name, not its number, so renaming a member
             // changes the text that is sent.
-            strRawMessage.Append(strMessageDetail);
+            strRawMessage.Append(networkCode);
             strRawMessage.Append("|");
             strRawMessage.Append(strMacAddress);
             strRawMessage.Append("|");
@@ -176,7 +176,7 @@ namespace welveRo
             strRawMessage.Append("|");
             strRawMessage.Append((int)cmdMessageCommand);
             strRawMessage.Append("|");
-            strRawMessage.Append(strMessageDetail);
+            strRawMessage.Append(networkCode);
             strRawMessage.Append("|");
             strRawMessage.Append(strMacAddress);
             strRawMessage.Append("|");
